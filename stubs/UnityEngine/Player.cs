@@ -1,0 +1,223 @@
+// Stand-in for the engine: the player that runs the game's scenes frame by frame and prints what a player
+// would see or hear, one line each. The host registers scenes and assets and hands in each frame's input.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+	public static class Player
+	{
+		public const float frame_time = 1f / 30f;
+
+		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
+		static readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
+		static List<GameObject> objects = new List<GameObject>();
+		static readonly List<Object> destroyed = new List<Object>();
+		static readonly HashSet<Animation> animations = new HashSet<Animation>();
+		static readonly List<GameObject> clones = new List<GameObject>();
+		static HashSet<string> shown = new HashSet<string>();
+		static string level_to_load;
+
+		public static Action<string> output = Console.WriteLine;
+		public static int frame;
+		/// <summary>
+		/// Set when the game leaves for the console's data management: the run ends.
+		/// </summary>
+		public static bool ended;
+
+		public static void RegisterScene(string name, Action build) { scenes[name] = build; }
+
+		public static void AddAsset(Object asset) { assets[asset.name] = asset; }
+
+		/// <summary>
+		/// Forgets every scene object, asset and setting of an earlier run.
+		/// </summary>
+		public static void Reset()
+		{
+			scenes.Clear();
+			assets.Clear();
+			objects.Clear();
+			destroyed.Clear();
+			animations.Clear();
+			clones.Clear();
+			shown.Clear();
+			level_to_load = null;
+			frame = 0;
+			ended = false;
+			Input.Reset();
+		}
+
+		public static void Print(string line)
+		{
+			output(frame.ToString("00000") + " " + line);
+		}
+
+		public static void Load(string scene)
+		{
+			Print("level " + scene);
+			objects = objects.Where(o => o.keep_on_load).ToList();
+			scenes[scene]();
+		}
+
+		public static void RunFrame()
+		{
+			frame++;
+			Input.NextFrame();
+			List<MonoBehaviour> behaviours = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+			foreach(MonoBehaviour behaviour in behaviours.Where(b => !b.started))
+			{
+				behaviour.started = true;
+				Call(behaviour, "Start");
+			}
+			foreach(MonoBehaviour behaviour in behaviours)
+			{
+				if(!ended && objects.Contains(behaviour.gameObject))
+				{
+					Call(behaviour, "Update");
+				}
+			}
+			EndFrame();
+		}
+
+		static void Call(MonoBehaviour behaviour, string method_name)
+		{
+			System.Reflection.MethodInfo method = behaviour.GetType().GetMethod(method_name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+			if(method != null)
+			{
+				try
+				{
+					method.Invoke(behaviour, null);
+				}
+				catch(System.Reflection.TargetInvocationException e)
+				{
+					System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				}
+			}
+		}
+
+		static void EndFrame()
+		{
+			foreach(AudioSource source in objects.SelectMany(o => o.components).OfType<AudioSource>())
+			{
+				if(source.playing)
+				{
+					source.time += frame_time;
+				}
+			}
+			foreach(TextMesh text in objects.SelectMany(o => o.components).OfType<TextMesh>())
+			{
+				if(text.text != text.printed_text)
+				{
+					text.printed_text = text.text;
+					Print("text " + text.name + ": " + text.text.Replace("\n", " | "));
+				}
+			}
+			foreach(Animation animation in animations)
+			{
+				animation.playing.Clear();
+			}
+			animations.Clear();
+			foreach(Object obj in destroyed)
+			{
+				objects.Remove(obj as GameObject);
+			}
+			destroyed.Clear();
+			ShowClones();
+			if(level_to_load != null)
+			{
+				string scene = level_to_load;
+				level_to_load = null;
+				Load(scene);
+			}
+		}
+
+		/// <summary>
+		/// Prints the copies made this frame that were not on screen in the same place last frame, in reading order.
+		/// </summary>
+		static void ShowClones()
+		{
+			HashSet<string> now_shown = new HashSet<string>();
+			List<GameObject> new_clones = new List<GameObject>();
+			foreach(GameObject clone in objects.Where(o => o.source_name != o.name))
+			{
+				Vector3 p = clone.transform.position;
+				Renderer renderer = clone.renderer;
+				string key = clone.source_name + p.x.ToString("0.00") + p.y.ToString("0.00") + p.z.ToString("0.00") + (renderer != null && renderer.material != null ? renderer.material.name : "");
+				now_shown.Add(key);
+				if(clones.Contains(clone) && !shown.Contains(key))
+				{
+					new_clones.Add(clone);
+				}
+			}
+			if(new_clones.Count > 0)
+			{
+				IEnumerable<string> names = new_clones.OrderByDescending(c => Math.Round(c.transform.position.y, 1)).ThenBy(c => c.transform.position.x).Select(c => c.source_name + (c.renderer != null && c.renderer.material != null ? "*" : ""));
+				Print("show " + string.Join(" ", names));
+			}
+			shown = now_shown;
+			clones.Clear();
+		}
+
+		internal static void Add(GameObject obj) { objects.Add(obj); }
+
+		internal static void Destroy(Object obj)
+		{
+			destroyed.Add(obj is Component ? ((Component)obj).gameObject : obj);
+		}
+
+		internal static void DontDestroyOnLoad(Object obj)
+		{
+			(obj is Component ? ((Component)obj).gameObject : (GameObject)obj).keep_on_load = true;
+		}
+
+		internal static void Playing(Animation animation) { animations.Add(animation); }
+
+		internal static void LoadLevel(string name) { level_to_load = name; }
+
+		internal static Object LoadAsset(string path)
+		{
+			Object asset;
+			assets.TryGetValue(path, out asset);
+			return asset;
+		}
+
+		internal static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
+		{
+			GameObject copy = new GameObject(original.name + "(Clone)");
+			copy.source_name = original.source_name;
+			copy.layer = original.layer;
+			copy.components.Clear();
+			foreach(Component component in original.components)
+			{
+				Component component_copy = component.Copy();
+				component_copy.game_object = copy;
+				copy.components.Add(component_copy);
+			}
+			copy.transform.position = position;
+			copy.transform.rotation = rotation;
+			clones.Add(copy);
+			return copy;
+		}
+
+		internal static Object[] Find(Type type, bool include_assets)
+		{
+			List<Object> found = new List<Object>();
+			if(type == typeof(GameObject))
+			{
+				found.AddRange(objects);
+			}
+			else
+			{
+				found.AddRange(objects.SelectMany(o => o.components).Where(c => type.IsInstanceOfType(c)));
+			}
+			if(include_assets)
+			{
+				found.AddRange(assets.Values.Where(a => type.IsInstanceOfType(a)));
+			}
+			Array result = Array.CreateInstance(type, found.Count);
+			Array.Copy(found.ToArray(), result, found.Count);
+			return (Object[])result;
+		}
+	}
+}
