@@ -1,9 +1,15 @@
 // The host's placeholder scenes: objects named as the game's scripts look them up, with the components they
-// use and no art.
+// use and no art. Hidden things face away (a negative scale).
+using System;
 using UnityEngine;
 
 public static class Scenes
 {
+	/// <summary>
+	/// The characters of the karaoke letters, in the order of the lyrics' letter table.
+	/// </summary>
+	static readonly string glyphs = "0123456789abc\",d-e!fghijklmno\"p.q?rs'tuvwxyz ";
+
 	public static void Register()
 	{
 		Player.RegisterScene("SaveLoad", () =>
@@ -16,5 +22,118 @@ public static class Scenes
 			new GameObject("inpu text").AddComponent<TextMesh>();
 			new GameObject("Remote Readout").AddComponent<UserInputScript>();
 		});
+		Player.RegisterScene("Title", Title);
+		Player.RegisterScene("Loading", () => new GameObject("Loading").AddComponent<LoadingScript>());
+	}
+
+	static GameObject Make(string name, float x, float y, float z)
+	{
+		GameObject obj = new GameObject(name);
+		obj.transform.position = new Vector3(x, y, z);
+		return obj;
+	}
+
+	static GameObject Hidden(string name, float x, float y, float z)
+	{
+		GameObject obj = Make(name, x, y, z);
+		obj.transform.localScale = new Vector3(1, -1, 1);
+		return obj;
+	}
+
+	static void Letters(string prefix)
+	{
+		for(int i = 0; i < glyphs.Length; i++)
+		{
+			Make(prefix + i.ToString("00") + "(" + glyphs[i] + ")", 0, -50, 0).AddComponent<Renderer>();
+		}
+	}
+
+	/// <summary>
+	/// Title and menus. The camera looks down on the main menu; the pointer's point on the menus is
+	/// (camera x + 2 x, -0.9 - 2 y): the main menu items at pointer x -1.5 and y -0.7, -0.2, 0.3, 0.8; options
+	/// lyrics no and yes at (0.25, -0.95) and (0.5, -0.95), cards at y -0.65, reset career at (-0.75, -0.95),
+	/// the volume heart at y 0.55 and x 1 for the middle volume, the reset's yes at (0, -1.45).
+	/// </summary>
+	static void Title()
+	{
+		GameObject main_camera = Make("Camera Main", -20, 15, 0);
+		main_camera.AddComponent<Camera>();
+		main_camera.AddComponent<Animation>();
+		main_camera.AddComponent<AudioSource>();
+		Make("Main Credits Camera", -85, 15, 0).AddComponent<Camera>().enabled = false;
+		Make("Sound Source", 0, 0, 0).AddComponent<AudioSource>();
+		Make("global_data", 0, 0, 0).AddComponent<GlobalDataScript>();
+		Make("title_screen", 0, 0, 0);
+		Hidden("NAND_02", -20, 1, 0);
+		Hidden("NAND_03", -20, 1, 0);
+		Hidden("NAND_07", -20, 1, 0);
+		Hidden("NAND_buttons", -20, 1, -2);
+		for(int i = 1; i <= 4; i++)
+		{
+			Hidden("ready_" + i, -40 + i, 1, -3);
+			Make("cur" + i, 0, 10, -6);
+		}
+		Make("0_to_10", -18, 0, -2);
+		string[] items = { "car1", "fre1", "opt1", "cre1" };
+		for(int i = 0; i < 4; i++)
+		{
+			Make(items[i], -23, 0, 0.5f - i);
+			Make("rip" + (i + 1), -23, 0, 0.5f - i);
+		}
+		Make("lnof", -19.5f, 0, 1.0f);
+		Make("lnon", -19.5f, -5, 1.0f);
+		Make("lyof", -19.0f, 0, 1.0f);
+		Make("lyon", -19.0f, -5, 1.0f);
+		Make("cnof", -19.5f, 0, 0.4f);
+		Make("cnon", -19.5f, -5, 0.4f);
+		Make("cyof", -19.0f, 0, 0.4f);
+		Make("cyon", -19.0f, -5, 0.4f);
+		Make("restart_career_off", -21.5f, 0, 1.0f);
+		Make("restart_career_on", -21.5f, -5, 1.0f);
+		Make("heart_off", -18.0f, 0, -2.0f);
+		Make("heart_on", -18.0f, -5, -2.0f);
+		Make("confirm_yes", -20, 1, 2.0f);
+		Make("confirm_no", -20, 1, 2.0f);
+		Make("confirm_career", -20, 1, 3.0f);
+		for(int i = 1; i <= 17; i++)
+		{
+			Make("song_" + i.ToString("00") + "_off", -45, 0, 3 - 0.5f * i);
+			Make("song_" + i.ToString("00") + "_on", -45, -5, 3 - 0.5f * i);
+		}
+		for(int i = 0; i <= 9; i++)
+		{
+			Make("score_" + i, -38, 0, -3);
+		}
+		Make("score_coma", -38, -5, -3);
+		Make("score_star", -38, -1, -4);
+		Make("diff_easy", -38, -5, -2);
+		Make("diff_medium", -38, 0, -2);
+		Make("diff_hard", -38, -5, -2);
+		Make("paint_swipe", -50, 0, 0);
+		for(int i = 1; i <= 15; i++)
+		{
+			Make("pola_" + i.ToString("00"), -40 + i, 0, 4);
+		}
+		Make("rocque_records", -40, 0, 5);
+		Make("palm_woods", -40, -20, 5);
+		Make("gustavos_mansion", -40, -20, 5);
+		Make("the_beach_concert", -40, -20, 5);
+		Make("big_time_concert", -40, -20, 5);
+		Letters("kara_");
+		Letters("big_");
+		new GameObject("Menu").AddComponent<PressA>();
+	}
+}
+
+/// <summary>
+/// The Loading scene: sends the game on to the venue named in the global data, or back to the title scene
+/// when jump_to_menu asks for a menu.
+/// </summary>
+public class LoadingScript : MonoBehaviour
+{
+	void Update()
+	{
+		GlobalDataScript data = (GlobalDataScript)((GameObject)Array.Find(FindObjectsOfType(typeof(GameObject)), o => o.name.EndsWith("data"))).GetComponent(typeof(GlobalDataScript));
+		Application.LoadLevel(data.jump_to_menu == 1 || data.jump_to_menu == 2 ? "Title" : data.venue_name);
 	}
 }

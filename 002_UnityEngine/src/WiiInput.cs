@@ -878,6 +878,11 @@ namespace UnityEngine {
         return new WiiRemote(GetRemoteData(chan));
     }
 
+    public static WiiRemote GetRemote(int chan)
+    {
+        return GetRemote((uint)chan);
+    }
+
     /// <summary>
     /// Get and update the state of a Wii Nunchuck
     /// </summary>

@@ -45,6 +45,8 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool keep_on_load;
 		internal string source_name;
+		internal string last_position;
+		internal bool last_visible;
 		public int layer;
 
 		public GameObject(string name)

@@ -124,6 +124,7 @@ namespace UnityEngine
 			}
 			destroyed.Clear();
 			ShowClones();
+			ShowMoves();
 			if(level_to_load != null)
 			{
 				string scene = level_to_load;
@@ -153,10 +154,34 @@ namespace UnityEngine
 			if(new_clones.Count > 0)
 			{
 				IEnumerable<string> names = new_clones.OrderByDescending(c => Math.Round(c.transform.position.y, 1)).ThenBy(c => c.transform.position.x).Select(c => c.source_name + (c.renderer != null && c.renderer.material != null ? "*" : ""));
-				Print("show " + string.Join(" ", names));
+				Print("draw " + string.Join(" ", names));
 			}
 			shown = now_shown;
 			clones.Clear();
+		}
+
+		/// <summary>
+		/// Prints the scene's objects, cameras aside, that moved this frame, and those turned to face away
+		/// (an odd number of negative scale axes: hidden) or back.
+		/// </summary>
+		static void ShowMoves()
+		{
+			foreach(GameObject obj in objects.Where(o => o.source_name == o.name && o.camera == null))
+			{
+				Transform transform = obj.transform;
+				string position = transform.position.ToString();
+				bool visible = transform.localScale.x * transform.localScale.y * transform.localScale.z >= 0;
+				if(obj.last_position != null && position != obj.last_position)
+				{
+					Print("move " + obj.name + " " + position);
+				}
+				if(obj.last_position != null && visible != obj.last_visible)
+				{
+					Print((visible ? "show " : "hide ") + obj.name);
+				}
+				obj.last_position = position;
+				obj.last_visible = visible;
+			}
 		}
 
 		internal static void Add(GameObject obj) { objects.Add(obj); }
