@@ -104,6 +104,7 @@ namespace UnityEngine
 		public static float Sin(float f) { return (float)Math.Sin(f); }
 		public static float Cos(float f) { return (float)Math.Cos(f); }
 		public static float Abs(float f) { return Math.Abs(f); }
+		public static float Min(float a, float b) { return Math.Min(a, b); }
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
 	}
 
