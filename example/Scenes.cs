@@ -24,7 +24,22 @@ public static class Scenes
 		});
 		Player.RegisterScene("Title", Title);
 		Player.RegisterScene("Loading", () => new GameObject("Loading").AddComponent<LoadingScript>());
+		foreach(string venue in new[] { "RocqueRecords", "PalmWoods", "GustavosMansion", "SmallConcert", "BigConcert" })
+		{
+			Player.RegisterScene(venue, Venue);
+		}
+		SongDataScript[] songs = { new Song01BigNight(), new Song02IKnowYouKnow(), new Song03CoverGirl(), new Song04CountOnYou(), new Song05Boyfriend(), new Song06OhYeah(), new Song07Elevate(), new Song08TilIForgetAboutYou(), new Song09TimeOfOurLife(), new Song10Superstar(), new Song11YouAreNotAlone(), new Song12LoveMeLoveMe(), new Song13AllOverAgain(), new Song14Worldwide(), new Song15NoIdea(), new Song16IfIRuledTheWorld(), new Song17WindowsDown() };
+		for(int i = 0; i < songs.Length; i++)
+		{
+			Player.AddAsset(new AudioClip(song_names[i], songs[i].lyric_array[songs[i].number_of_words].time));
+		}
+		Player.AddAsset(new Material("alphabet_red_mat"));
 	}
+
+	/// <summary>
+	/// The songs' clips, as the menus name them. Each is blank and lasts to its song data's end marker.
+	/// </summary>
+	static readonly string[] song_names = { "01 - Big Night", "02 - I Know You Know", "03 - Cover Girl", "04 - Count On You", "05 - Boyfriend", "06 - Oh Yeah", "07 - Elevate", "08 - Til I Forget About You", "09 - Time Of Our Life", "10 - Superstar", "11 - You're Not Alone", "12 - Love Me Love Me", "13 - All Over Again", "14 - Worldwide", "15 - No Idea", "16 - If I Ruled The World (Featuring Iyaz)", "17 - Windows Down" };
 
 	static GameObject Make(string name, float x, float y, float z)
 	{
@@ -37,6 +52,24 @@ public static class Scenes
 	{
 		GameObject obj = Make(name, x, y, z);
 		obj.transform.localScale = new Vector3(1, -1, 1);
+		return obj;
+	}
+
+	static GameObject Animated(string name, float x, float y, float z)
+	{
+		GameObject obj = Make(name, x, y, z);
+		obj.AddComponent<Animation>();
+		return obj;
+	}
+
+	static GameObject Viewer(string name, bool with_sound)
+	{
+		GameObject obj = Animated(name, 0, 5, 15);
+		obj.AddComponent<Camera>();
+		if(with_sound)
+		{
+			obj.AddComponent<AudioSource>();
+		}
 		return obj;
 	}
 
@@ -122,6 +155,85 @@ public static class Scenes
 		Letters("kara_");
 		Letters("big_");
 		new GameObject("Menu").AddComponent<PressA>();
+	}
+	/// <summary>
+	/// A venue: the stage, with the global data object carried over from the title scene. Popups that are
+	/// hidden face away.
+	/// </summary>
+	static void Venue()
+	{
+		for(int i = 1; i <= 4; i++)
+		{
+			new GameObject("out" + i + " text").AddComponent<TextMesh>();
+		}
+		new GameObject("inpu text").AddComponent<TextMesh>();
+		Viewer("World Camera", true);
+		Viewer("Karaoke Camera", false);
+		Viewer("Main Camera", false);
+		Viewer("Cut Camera", true);
+		Viewer("Card Camera", false);
+		Make("Camera Parent", 0, 0, 0);
+		Make("Sound Source", 0, 0, 0).AddComponent<AudioSource>();
+		Make("Sound Source 2", 0, 0, 0).AddComponent<AudioSource>();
+		Make("pause_popup", 0, 0, -1);
+		Make("quit_popup", 0, 0, -1);
+		Make("quit_quit", 0, 0, -1);
+		Make("restart", 0, 0, -1);
+		Make("reconnect_popup", 0, 0, -1).transform.localScale = new Vector3(1, 1, -1);
+		Make("reconnect_minus", 0, 0, -1);
+		Make("black_out", 0, 0, -1);
+		Make("message_pause", 0, -10, -1);
+		Make("instructions", 0, -10, -1);
+		Animated("Bank Light Left", -5, 8, 0);
+		Animated("Bank Light Right", 5, 8, 0);
+		for(int i = 1; i <= 4; i++)
+		{
+			Animated("hanging_light_" + i, 2 * i - 5, 9, 0);
+			Animated("hanging_light_b_" + i, 2 * i - 5, 9, 0);
+		}
+		for(char letter = 'a'; letter <= 'z'; letter++)
+		{
+			Make("card_" + letter, 0, -20, 2).AddComponent<Renderer>();
+			Animated("ned_" + letter, -2.8f, -2.3f, 2);
+		}
+		Make("card_repeat", 0, -20, 2).AddComponent<Renderer>();
+		foreach(string name in new[] { "static_a", "static_b", "black", "zebra_stripe_l", "zebra_stripe_r", "burst_a", "burst_b", "landing_zone", "Results Screen" })
+		{
+			Animated(name, 0, 0, -1);
+		}
+		Make("cut_battery", 0, 0, -1);
+		Make("cut_rec", 0, 0, -1);
+		Make("cut_reticle", 0, 0, -1);
+		Make("star_a", 0, 3, 5);
+		string[] dancers = { "carlos", "james", "kendall", "logan" };
+		for(int i = 1; i <= 4; i++)
+		{
+			string dancer = dancers[i - 1];
+			Animated(char.ToUpper(dancer[0]) + dancer.Substring(1) + "_Doll", 3 * i - 7.5f, 0, 0);
+			Animated("shadow_" + dancer, 3 * i - 7.5f, 0, 1);
+			foreach(string rating in new[] { "great", "good", "ok", "miss" })
+			{
+				Animated("feedback_" + rating + "_" + i, 0, 0, -1);
+			}
+			for(int multiplier = 2; multiplier <= 4; multiplier++)
+			{
+				Animated("mult_x" + multiplier + "_" + i, 0, 0, -1).transform.localScale = new Vector3(-1, -1, -1);
+			}
+			Make("scoreboard_" + i, 2 * i - 5, 1.2f, 0);
+			Make("end_scoreboard_" + i, 6 * i - 15, 0, 0);
+			Make("results_scoreboard_" + i, 2 * i - 5, 0, 0);
+		}
+		for(int i = 0; i <= 9; i++)
+		{
+			Make("score_" + i, 0, -20, 0);
+		}
+		Make("score_coma", 0, -20, 0);
+		foreach(string letter in new[] { "b", "ia", "g", "t", "ib", "m", "e", "r", "u", "s", "h" })
+		{
+			Make("white_letter_" + letter, 0, 12, 10);
+		}
+		Letters("kara_");
+		new GameObject("Stage").AddComponent<TimeKeeperScript>();
 	}
 }
 

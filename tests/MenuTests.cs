@@ -104,7 +104,7 @@ public class MenuTests
 		Run.Save(data => { data.SetHighScore(3, 1234); data.SetHighStars(3, 2); });
 		List<string> lines = Run.Scene(Run.Restart(), "Title", Run.ToMainMenu("1:DPAD_DOWN", "", "1:A", "", "1:DPAD_DOWN", "", "1:DPAD_DOWN", "", "1:DPAD_DOWN", "", "1:A", "", "1:ONE", "", "1:A", "", "2:A", "", "1:ONE", ""));
 		Assert.True(Printed(lines, "move diff_hard (-38, 0, -2)"));
-		Assert.True(Printed(lines, "draw score_1 score_coma score_2 score_3 score_4 score_star score_star"));
+		Assert.True(Printed(lines, "draw score_1 score_coma score_2 score_3 score_4 | score_star score_star"));
 		Assert.True(Printed(lines, "show ready_1") && Printed(lines, "show ready_2"));
 		Assert.Equal("level Loading", lines.Last().Substring(6));
 		Assert.Equal("03 - Cover Girl", Run.Data().song_name);

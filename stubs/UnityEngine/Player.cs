@@ -134,27 +134,43 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Prints the copies made this frame that were not on screen in the same place last frame, in reading order.
+		/// Prints the copies made this frame, in groups that read as one thing: a row, split where the gap is
+		/// wider than a letter. A group is printed when one of its copies was not drawn there last frame; "*"
+		/// marks a copy with a material of its own.
 		/// </summary>
 		static void ShowClones()
 		{
 			HashSet<string> now_shown = new HashSet<string>();
-			List<GameObject> new_clones = new List<GameObject>();
-			foreach(GameObject clone in objects.Where(o => o.source_name != o.name))
+			List<string> groups = new List<string>();
+			List<string> group = new List<string>();
+			bool group_is_new = false;
+			GameObject last = null;
+			foreach(GameObject clone in clones.Where(c => objects.Contains(c)).OrderByDescending(c => Math.Round(c.transform.position.y, 1)).ThenBy(c => c.transform.position.x))
 			{
 				Vector3 p = clone.transform.position;
-				Renderer renderer = clone.renderer;
-				string key = clone.source_name + p.x.ToString("0.00") + p.y.ToString("0.00") + p.z.ToString("0.00") + (renderer != null && renderer.material != null ? renderer.material.name : "");
-				now_shown.Add(key);
-				if(clones.Contains(clone) && !shown.Contains(key))
+				string material = clone.renderer != null && clone.renderer.material != null ? "*" : "";
+				string key = clone.source_name + material + p.ToString();
+				if(last != null && (Math.Round(last.transform.position.y, 1) != Math.Round(p.y, 1) || p.x - last.transform.position.x > 2.8f))
 				{
-					new_clones.Add(clone);
+					if(group_is_new)
+					{
+						groups.Add(string.Join(" ", group));
+					}
+					group.Clear();
+					group_is_new = false;
 				}
+				group.Add(clone.source_name + material);
+				group_is_new |= !shown.Contains(key);
+				now_shown.Add(key);
+				last = clone;
 			}
-			if(new_clones.Count > 0)
+			if(group_is_new)
 			{
-				IEnumerable<string> names = new_clones.OrderByDescending(c => Math.Round(c.transform.position.y, 1)).ThenBy(c => c.transform.position.x).Select(c => c.source_name + (c.renderer != null && c.renderer.material != null ? "*" : ""));
-				Print("draw " + string.Join(" ", names));
+				groups.Add(string.Join(" ", group));
+			}
+			if(groups.Count > 0)
+			{
+				Print("draw " + string.Join(" | ", groups));
 			}
 			shown = now_shown;
 			clones.Clear();
