@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -31,9 +32,10 @@ public class DanceMovesTests
 	[Fact]
 	public void EverySongsBeatValuesNameAMoveAndACard()
 	{
-		SongDataScript[] songs = { new Song01BigNight(), new Song02IKnowYouKnow(), new Song03CoverGirl(), new Song04CountOnYou(), new Song05Boyfriend(), new Song06OhYeah(), new Song07Elevate(), new Song08TilIForgetAboutYou(), new Song09TimeOfOurLife(), new Song10Superstar(), new Song11YouAreNotAlone(), new Song12LoveMeLoveMe(), new Song13AllOverAgain(), new Song14Worldwide(), new Song15NoIdea(), new Song16IfIRuledTheWorld(), new Song17WindowsDown() };
-		foreach(SongDataScript song in songs)
+		MethodInfo song_data = typeof(TimeKeeperScript).GetMethod("GetSongData", BindingFlags.Instance | BindingFlags.NonPublic);
+		for(int song_number = 1; song_number <= 17; song_number++)
 		{
+			SongDataScript song = (SongDataScript)song_data.Invoke(new TimeKeeperScript(), new object[] { song_number });
 			Assert.Equal(song.beat_time_array.Length, song.beat_time_array_length);
 			foreach(float beat in song.beat_time_array)
 			{

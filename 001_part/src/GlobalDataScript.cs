@@ -96,7 +96,8 @@ public class GlobalDataScript : MonoBehaviour
 	public int GetCheckedData()
 	{
 		NVSystem system = new NVSystem();
-		system.Check(1 + (BannerSize()+16383)/16384, 2);
+		// A block and a file each for the save and its banner.
+		system.Check(2, 2);
 		
 		if(system.TestCheckResult(WiiNand.CheckResult.InsufficientHomeSpace)||system.TestCheckResult(WiiNand.CheckResult.InsufficientSystemSpace))
 		{
@@ -168,11 +169,6 @@ public class GlobalDataScript : MonoBehaviour
 	{
 		NVSystem system = new NVSystem();
 		system.Delete(name);
-	}
-	
-	private int BannerSize()
-	{
-		return new NVBanner((uint)NVBanner.Flags.Loop, "Dance save", "Career, scores and options").GetBuffer().length;
 	}
 	
 	/// <summary>
