@@ -31,7 +31,7 @@ namespace UnityEngine
 		public static void AddAsset(Object asset) { assets[asset.name] = asset; }
 
 		/// <summary>
-		/// Forgets every scene object, asset and setting of an earlier run.
+		/// Forgets the scenes, objects, assets and input of an earlier run.
 		/// </summary>
 		public static void Reset()
 		{
