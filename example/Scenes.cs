@@ -158,10 +158,11 @@ public static class Scenes
 	}
 	/// <summary>
 	/// A venue: the stage, with the global data object carried over from the title scene. Popups that are
-	/// hidden face away.
+	/// hidden face away. The karaoke letters come first, among the scene's first objects.
 	/// </summary>
 	static void Venue()
 	{
+		Letters("kara_");
 		for(int i = 1; i <= 4; i++)
 		{
 			new GameObject("out" + i + " text").AddComponent<TextMesh>();
@@ -232,7 +233,6 @@ public static class Scenes
 		{
 			Make("white_letter_" + letter, 0, 12, 10);
 		}
-		Letters("kara_");
 		new GameObject("Stage").AddComponent<TimeKeeperScript>();
 	}
 }

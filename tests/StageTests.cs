@@ -1,5 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using UnityEngine;
 using Xunit;
 
 public class StageTests
@@ -33,6 +36,48 @@ public class StageTests
 		Assert.True(Count(lines, "feedback_great_1: default") > Count(lines, "feedback_great_2: default"));
 		Assert.True(Count(lines, "feedback_miss_2: default") + Count(lines, "feedback_ok_2: default") > 0);
 		Assert.Contains(lines, l => l.Contains("draw ") && l.Contains("(o)* kara_"));
+	}
+
+	/// <summary>
+	/// The karaoke words that light one at a time, outside a line's scroll, from second from to second to after
+	/// the career song after song_level starts.
+	/// </summary>
+	static List<string> WordsLitAlone(int song_level, float from, float to)
+	{
+		Run.Fresh();
+		Run.Save(data => data.SetCareerLevel(song_level));
+		List<string> lines = Run.Scene(Run.Restart(), "Title", Career("wait " + (int)(to * 30 + 100)));
+		int start = Frame(lines.First(l => l.Contains("sound World Camera: ")));
+		return lines.Where(l => Frame(l) >= start + from * 30 && Frame(l) <= start + to * 30 && l.Substring(6).StartsWith("draw kara_") && !l.Contains(" | ") && !Regex.IsMatch(l, @"\)( |$)"))
+			.Select(l => string.Concat(Regex.Matches(l, @"\((.)\)").Select(m => m.Groups[1].Value))).ToList();
+	}
+
+	[Fact]
+	public void KaraokeWordsLightInTurnAndLinesScrollWhenTheirFirstWordIsDue()
+	{
+		Assert.Equal(new[] { "love", "me", "me", "love", "me", "love", "me" }, WordsLitAlone(11, 174.2f, 179.2f));
+		Assert.Equal(new[] { "world", "give", "it", "give", "it", "give", "it", "it", "all", "to" }, WordsLitAlone(15, 97, 100.4f));
+	}
+
+	/// <summary>
+	/// A venue without shadow dancers: the stage starts and the song plays.
+	/// </summary>
+	[Fact]
+	public void StageStartsInAVenueWithoutShadowDancers()
+	{
+		List<string> lines = Run.Fresh();
+		MethodInfo venue = typeof(Scenes).GetMethod("Venue", BindingFlags.Static | BindingFlags.NonPublic);
+		Player.RegisterScene("RocqueRecords", () =>
+		{
+			venue.Invoke(null, null);
+			foreach(GameObject shadow in Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().Where(o => o.name.StartsWith("shadow_")))
+			{
+				shadow.name = "dancer_stand";
+			}
+		});
+		Run.Scene(lines, "Title", FreePlaySong3("wait 200"));
+		Assert.Contains(lines, l => l.Substring(6).StartsWith("draw card_"));
+		Assert.DoesNotContain(lines, l => l.Contains("shadow"));
 	}
 
 	[Fact]

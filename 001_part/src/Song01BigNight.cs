@@ -148,7 +148,7 @@ public class Song01BigNight : SongDataScript {
 			new Word("for", 32.15f),
 			new Word("the", 32.35f),
 			new Word("time", 32.5f),
-			new Word("of", 32.085f),
+			new Word("of", 32.85f),
 			new Word("our", 33f),
 			new Word("lives\n", 33.3f),
 			
@@ -463,7 +463,7 @@ public class Song01BigNight : SongDataScript {
 			new Word("be", 163.3f),
 			new Word("a", 163.7f),
 			
-			new Word("big", 163.0f),
+			new Word("big", 164.0f),
 			new Word("night\n", 164.35f),
 			
 			new Word("oh", 164.4f),

@@ -79,8 +79,7 @@ public class Song03CoverGirl : SongDataScript {
 
 		// Each Word pairs display text with a time in seconds. A trailing "\n" marks the end of a
 		// displayed line, so line breaks are set by the data rather than by counting words. Times
-		// mostly rise, but one entry ("you" at 109.9 between 129.6 and 130.2) is out of order, so
-		// code reading this array should not assume sorted times.
+		// rise through the list.
 		Word[] lyric_array_song = new Word[] {			
 			new Word ("i", 0.6f ), new Word ("don't", 0.9f ), new Word ("know", 1.1f ), new Word ("why\n", 1.5f ),
 			new Word ("you", 1.8f ), new Word ("always", 2.1f ), new Word ("get\n", 2.7f ), new Word ("so", 2.9f ), new Word ("insecure\n", 3.3f ),
@@ -173,7 +172,7 @@ public class Song03CoverGirl : SongDataScript {
 			new Word ("thousand", 125.8f ), new Word ("ways\n", 126.3f ),
 			new Word ("i", 127.3f ), new Word ("would", 127.7f ), new Word ("do", 127.9f ),
 			new Word ("anything\n", 128.2f ),
-			new Word ("to", 129.3f ), new Word ("make", 129.6f ), new Word ("you", 109.9f ), new Word ("smile", 130.2f ), new Word ("cause\n", 132.3f ),
+			new Word ("to", 129.3f ), new Word ("make", 129.6f ), new Word ("you", 129.9f ), new Word ("smile", 130.2f ), new Word ("cause\n", 132.3f ),
 			new Word ("you're", 132.7f ), new Word ("my", 132.9f ), new Word ("cover", 133.2f ),
 			new Word ("cover", 134.3f ), new Word ("girl\n", 135.2f ),
 			new Word ("i", 136.6f ), new Word ("think", 137.0f ), new Word ("you're", 137.3f ),

@@ -62,9 +62,8 @@ public class Song04CountOnYou : SongDataScript {
 
 
 		// Words are shown as timed text. A "\n" suffix ends a displayed line. The lyrics start at
-		// 11.8 s, so the song has a silent intro before the first word. Times mostly rise but not
-		// strictly: "you\n" at 71.8 comes after "on" at 72.5, so readers of this array should not
-		// rely on the times being sorted.
+		// 11.8 s, so the song has a silent intro before the first word. Times rise through
+		// the list.
 		Word[] lyric_array_song = new Word[] {			
 			new Word ("now", 11.8f), new Word ("i'm", 12.1f), new Word ("about", 12.2f), new Word ("to\n", 12.4f),
 			new Word ("give", 12.6f), new Word ("you", 12.7f), new Word ("my", 12.9f), new Word ("heart\n", 13.2f),
@@ -104,7 +103,7 @@ public class Song04CountOnYou : SongDataScript {
 			new Word ("two", 68.3f), new Word ("three", 68.6f), new Word ("four\n", 68.8f),
 			new Word ("to", 69.2f), new Word ("the", 69.3f), new Word ("five", 69.5f),
 			new Word ("baby\n", 71.3f), new Word ("i'm", 71.7f), new Word ("counting", 72.0f),
-			new Word ("on", 72.5f), new Word ("you\n", 71.8f),
+			new Word ("on", 72.5f), new Word ("you\n", 72.8f),
 			new Word ("understand\n", 74.2f), new Word ("i've", 74.6f),
 			new Word ("been", 74.9f), new Word ("here", 75.2f), new Word ("before\n", 75.6f),
 			new Word ("thought", 76.7f), new Word ("i", 76.8f), new Word ("found", 76.9f),

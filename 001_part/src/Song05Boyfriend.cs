@@ -685,7 +685,7 @@ public class Song05Boyfriend : SongDataScript
 		new Word ("boyfriend\n", 178.1f), //494
 		new Word ("your", 178.9f),
 		new Word ("boy", 179.3f),
-		new Word ("boy", 179.1f),
+		new Word ("boy", 179.7f),
 		new Word ("b-", 180f),
 		new Word ("b-", 180.1f), //500
 		new Word ("boy\n", 180.4f),

@@ -48,8 +48,8 @@ public class Song06OhYeah : SongDataScript
         dance_speed = 0.8f * 0.7083333333333333f / beat_length;
 
         // Each Word holds the text plus the time in seconds at which it appears. A trailing
-        // newline ends a karaoke line. Times are meant to increase, though one "yeah" near 172 s
-        // is earlier than the word before it, and nothing here sorts the array.
+        // newline ends a karaoke line. Times increase through the list, and nothing here sorts
+        // the array.
         Word[] temp_word_array = new Word[]
         {
         new Word("oh",0.5f),new Word("yeah",1.1f),new Word ("oh",1.8f),new Word("yeah\n",2.2f),
@@ -140,7 +140,7 @@ public class Song06OhYeah : SongDataScript
             new Word("screaming",165.8f),new Word ("oh",166.3f),new Word("oh",166.8f),
             new Word("oh\n",167.3f),new Word ("oh",167.8f),new Word("oh",168.3f),new Word("yeah\n",169.1f),
             new Word("oh",169.8f),new Word ("yeah",170f),new Word("oh",170.8f),new Word("yeah\n",171f),
-            new Word("screaming",171.7f),new Word ("oh",172.3f),new Word("yeah\n",171.2f),new Word("oh",173.9f),
+            new Word("screaming",171.7f),new Word ("oh",172.3f),new Word("yeah\n",172.5f),new Word("oh",173.9f),
             new Word("yeah",174.1f),new Word ("oh",174.8f),new Word("yeah\n",175f),new Word("they're",175.55f),
             new Word("screaming\n",175.7f),new Word ("oh",176.3f),new Word("yeah",176.8f),new Word("oh",177.8f),
             new Word("yeah\n",178f),new Word ("oh",178.8f),new Word("yeah\n",179f),new Word("screaming",179.7f),

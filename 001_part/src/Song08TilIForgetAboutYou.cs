@@ -114,7 +114,7 @@ public class Song08TilIForgetAboutYou : SongDataScript {
 			new Word("i" , 145.8f), new Word("have" , 146.0f), new Word("to" , 146.7f), new Word("'til\n" , 148.3f),
 			new Word("i" , 148.7f), new Word("forget" , 148.9f), new Word("about" , 149.5f), new Word("you\n" , 150.2f), 
 			
-			new Word("spending" , 150.6f), new Word("money" , 151.7f), new Word("like" , 151.6f), new Word("it\n" , 151.9f), 
+			new Word("spending" , 150.6f), new Word("money" , 151.7f), new Word("like" , 151.8f), new Word("it\n" , 151.9f), 
 			new Word("don't" , 152.0f), new Word("mean" , 152.6f), new Word("a" , 152.7f), new Word("thing\n" , 153.0f),
 			new Word("i'm" , 154.1f), new Word("going" , 154.5f), new Word("crazy" , 155.1f), new Word("now\n" , 155.6f),
 			new Word("don't" , 156.05f), new Word("even" , 156.5f), new Word("think\n" , 157.0f),
@@ -126,11 +126,11 @@ public class Song08TilIForgetAboutYou : SongDataScript {
 			
 			new Word("dance" , 183.5f), new Word("hard\n" , 183.8f), 
 			new Word("laugh" , 184.4f), new Word("more" , 184.9f), 
-			new Word("turn" , 185.5f), new Word("the" , 184.8f), new Word("music\n" , 186.12f), 
+			new Word("turn" , 185.5f), new Word("the" , 185.8f), new Word("music\n" , 186.12f), 
 			new Word("up" , 186.3f), new Word("now" , 186.8f),
 			new Word("party" , 187.4f), new Word("like\n" , 187.8f), 
 			new Word("a" , 188.2f), new Word("rockstar" , 188.4f), 
-			new Word("can" , 189.3f), new Word("i" , 187.6f), new Word("get\n" , 189.8f), 
+			new Word("can" , 189.3f), new Word("i" , 189.6f), new Word("get\n" , 189.8f), 
 			new Word("a" , 190.0f), new Word("what" , 190.2f), new Word("now\n" , 190.7f), 
 			new Word("i" , 191.8f), new Word("swear" , 192.0f), new Word("i'll" , 192.7f), new Word("do\n" , 193.0f), 
 			new Word("anything" , 193.7f), new Word("that" , 194.6f), new Word("i\n" , 194.8f), 

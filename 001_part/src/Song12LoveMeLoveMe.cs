@@ -199,7 +199,7 @@ public class Song12LoveMeLoveMe : SongDataScript
 		array [160] = new Word ("to", 59.7f);
 		array [161] = new Word ("go", 59.9f);
 		array [162] = new Word ("can't", 60.4f);
-		array [163] = new Word ("stop\n", 60.2f);
+		array [163] = new Word ("stop\n", 60.7f);
 		array [164] = new Word ("won't", 61.3f);
 		array [165] = new Word ("stop", 61.6f);
 		array [166] = new Word ("we", 62.1f);
@@ -211,7 +211,7 @@ public class Song12LoveMeLoveMe : SongDataScript
 		array [172] = new Word ("red\n", 63.8f);
 		array [173] = new Word ("velvet", 64f);
 		array [174] = new Word ("lips", 64.4f);
-		array [175] = new Word ("sweet", 64.1f);
+		array [175] = new Word ("sweet", 64.7f);
 		array [176] = new Word ("like\n", 65.1f);
 		array [177] = new Word ("betty", 65.3f);
 		array [178] = new Word ("crocker", 65.6f);
@@ -463,12 +463,12 @@ public class Song12LoveMeLoveMe : SongDataScript
 		array [424] = new Word ("me", 171.5f);
 		array [425] = new Word ("love", 174.1f);
 		array [426] = new Word ("me\n", 174.4f);
-		array [427] = new Word ("love", 15.6f);
+		array [427] = new Word ("love", 175.6f);
 		array [428] = new Word ("me", 177f);
 		array [429] = new Word ("love", 177.5f);
 		array [430] = new Word ("me", 177.8f);
 		array [431] = new Word ("love", 178f);
-		array [432] = new Word ("me\n", 0f);
+		array [432] = new Word ("me\n", 178.4f);
 		array [433] = new Word ("i'm", 179.1f);
 		array [434] = new Word ("ready", 179.3f);
 		array [435] = new Word ("to", 179.6f);

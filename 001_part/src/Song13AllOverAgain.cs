@@ -197,7 +197,7 @@ public class Song13AllOverAgain : SongDataScript
 		array [163] = new Word ("in", 81.2f);
 		array [164] = new Word ("like", 81.5f);
 		array [165] = new Word ("a", 81.6f);
-		array [166] = new Word ("song\n", 81.08f);
+		array [166] = new Word ("song\n", 81.8f);
 		array [167] = new Word ("when", 82f);
 		array [168] = new Word ("it", 82.2f);
 		array [169] = new Word ("first", 82.4f);
@@ -261,8 +261,8 @@ public class Song13AllOverAgain : SongDataScript
 		array [227] = new Word ("love\n", 104.2f);
 		array [228] = new Word ("all", 104.7f);
 		array [229] = new Word ("over", 105.2f);
-		array [230] = new Word ("again", 106f);
-		array [231] = new Word ("love\n", 106.6f);
+		array [230] = new Word ("again\n", 106f);
+		array [231] = new Word ("love", 106.6f);
 		array [232] = new Word ("at", 107f);
 		array [233] = new Word ("first", 107.3f);
 		array [234] = new Word ("sight\n", 107.5f);

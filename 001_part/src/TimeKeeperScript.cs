@@ -1549,9 +1549,9 @@ public class TimeKeeperScript : MonoBehaviour
 			{
 				input_info = object_inner_text[i];
 			}
-			if(object_text[i].name.StartsWith("kara"))
+			if(object_inner_text[i].name.StartsWith("kara"))
 			{
-				number_objects[0] = object_text[i];
+				number_objects[0] = object_inner_text[i].gameObject;
 			}	
 		}
 		
@@ -1635,7 +1635,7 @@ public class TimeKeeperScript : MonoBehaviour
 			test_dancer[j].transform.position = temp_position;
 			test_dancer[j].transform.rotation = temp_rotation;
 			
-			if(shadow_dancer != null)
+			if(shadow_dancer[i] != null && shadow_dancer[j] != null)
 			{
 				temp_position = shadow_dancer[i].transform.position;
 				temp_rotation = shadow_dancer[i].transform.rotation;
