@@ -380,10 +380,10 @@ public class Song12LoveMeLoveMe : SongDataScript
 		array [341] = new Word ("go", 138.2f);
 		array [342] = new Word ("go\n", 138.6f);
 		array [343] = new Word ("go", 139f);
-		array [344] = new Word ("go", 139.4f);
-		array [345] = new Word ("go", 139.8f);
-		array [346] = new Word ("go", 139.1f);
-		array [347] = new Word ("go", 139.5f);
+		array [344] = new Word ("go", 139.1f);
+		array [345] = new Word ("go", 139.4f);
+		array [346] = new Word ("go", 139.5f);
+		array [347] = new Word ("go", 139.8f);
 		array [348] = new Word ("go\n", 139.9f);
 		array [349] = new Word ("go", 140.2f);
 		array [350] = new Word ("go", 140.6f);
