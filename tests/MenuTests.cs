@@ -5,8 +5,6 @@ using Xunit;
 
 public class MenuTests
 {
-	static string SavePath { get { return Path.Combine(UnityEngine.Settings.save_memory_folder, "savedata"); } }
-
 	static bool Printed(List<string> lines, string text)
 	{
 		return lines.Any(l => l.Substring(6) == text);
@@ -30,11 +28,11 @@ public class MenuTests
 	{
 		Run.Fresh();
 		Run.Save(data => data.SetCareerLevel(3));
-		File.WriteAllBytes(SavePath, new byte[5]);
+		File.WriteAllBytes(Run.SavePath, new byte[5]);
 		List<string> lines = Run.Scene(Run.Restart(), "Title", Run.to_title.Concat(new[] { "1:ONE", "" }).ToArray());
 		Assert.True(Printed(lines, "show NAND_07") && Printed(lines, "hide NAND_07"));
 		Assert.True(Run.Data().bypass_saves);
-		Assert.Equal(5, new FileInfo(SavePath).Length);
+		Assert.Equal(5, new FileInfo(Run.SavePath).Length);
 
 		lines = Run.Scene(Run.Restart(), "Title", Run.to_title.Concat(new[] { "1:TWO", "", "" }).ToArray());
 		Assert.True(Printed(lines, "hide NAND_07"));
@@ -55,7 +53,7 @@ public class MenuTests
 		lines = Run.Scene(Run.Restart(), "Title", Run.to_title.Concat(new[] { "1:TWO", "wait 5" }).ToArray());
 		Assert.True(Printed(lines, "show NAND_03"));
 		Assert.Equal("data management", lines.Last().Substring(6));
-		Assert.False(File.Exists(SavePath));
+		Assert.False(File.Exists(Run.SavePath));
 	}
 
 	[Fact]

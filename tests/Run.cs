@@ -12,6 +12,11 @@ using Xunit;
 public static class Run
 {
 	/// <summary>
+	/// The save file in the player's save memory.
+	/// </summary>
+	public static string SavePath { get { return Path.Combine(Settings.save_memory_folder, "savedata"); } }
+
+	/// <summary>
 	/// A fresh player with its save memory and preferences in a new folder.
 	/// </summary>
 	public static List<string> Fresh()

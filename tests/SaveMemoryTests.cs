@@ -9,8 +9,6 @@ public class SaveMemoryTests
 		return new GameObject("global_data").AddComponent<GlobalDataScript>();
 	}
 
-	static string SavePath { get { return Path.Combine(Settings.save_memory_folder, "savedata"); } }
-
 	[Fact]
 	public void SaveWrittenByOneIsReadBackByAFreshOne()
 	{
@@ -44,11 +42,11 @@ public class SaveMemoryTests
 		Assert.Equal(2, data.FileExists("savedata"));
 		data.LoadEverything();
 		data.SaveData("savedata");
-		byte[] bytes = File.ReadAllBytes(SavePath);
+		byte[] bytes = File.ReadAllBytes(Run.SavePath);
 		bytes[12] ^= 1;
-		File.WriteAllBytes(SavePath, bytes);
+		File.WriteAllBytes(Run.SavePath, bytes);
 		Assert.Equal(1, data.FileExists("savedata"));
-		File.WriteAllBytes(SavePath, new byte[3]);
+		File.WriteAllBytes(Run.SavePath, new byte[3]);
 		Assert.Equal(1, data.FileExists("savedata"));
 	}
 
@@ -72,9 +70,9 @@ public class SaveMemoryTests
 		GlobalDataScript data = NewData();
 		data.LoadEverything();
 		data.SaveData("savedata");
-		Assert.True(File.Exists(SavePath));
+		Assert.True(File.Exists(Run.SavePath));
 		data.DeleteSave("savedata");
-		Assert.False(File.Exists(SavePath));
+		Assert.False(File.Exists(Run.SavePath));
 	}
 
 	[Fact]
