@@ -775,9 +775,9 @@ public class PressA : MonoBehaviour
 		currently_highlighted = new int[4];
 		options_highlighted = new int[4];
 		
-		// Remote 0 starts on the first item unless it reports device type 253. In that case every
+		// Remote 0 starts on the first item unless it is not found. In that case every
 		// highlight starts hidden.
-		if(WiiInput.GetRemote(0).deviceType!=(UnityEngine.WiiDeviceType)253)
+		if(WiiInput.GetRemote(0).deviceType!=WiiDeviceType.NotFound)
 			currently_highlighted[0] = 1;
 		else
 		{
@@ -1018,10 +1018,10 @@ public class PressA : MonoBehaviour
 			//update cursors
 			for( current_cursor=0; current_cursor<1; current_cursor++)
 			{
-				// When remote 0 reports device type 253, the cursor is parked and its main-menu
+				// When remote 0 is not found, the cursor is parked and its main-menu
 				// highlight is withdrawn. A highlight is only hidden when no other remote holds
 				// the same item.
-				if(WiiInput.GetRemote(current_cursor).deviceType==(UnityEngine.WiiDeviceType)253)
+				if(WiiInput.GetRemote(current_cursor).deviceType==WiiDeviceType.NotFound)
 				{
 					cursor[current_cursor].transform.position = new Vector3(0,10,-6);
 					
