@@ -2079,21 +2079,21 @@ public class PressA : MonoBehaviour
 						float x_offset = 0.02f;
 						heart_location = new Vector3(heart_on.transform.position.x+x_offset,heart_on.transform.position.y,heart_on.transform.position.z);
 						
-						float heart_old_x = 0;
+						float heart_volume = 0;
 						
 						// Clamped at the slider ends, giving exactly 0 and 10.
 						if(heart_location.x<(-18.53f))
 						{
 							heart_location.x = -18.53f;
-							heart_old_x = 0;
+							heart_volume = 0;
 						}
 						else if(heart_location.x>(-17.47f))
 						{
 							heart_location.x = -17.47f;
-							heart_old_x = 10;
+							heart_volume = 10;
 						}
 						else
-							heart_old_x = 10*(heart_location.x+20-1.47f)/1.04f;
+							heart_volume = 10*(heart_location.x+20-1.47f)/1.04f;
 						
 						heart_on.transform.position = heart_location;
 
@@ -2106,7 +2106,7 @@ public class PressA : MonoBehaviour
 							heart_highlighted = !heart_highlighted;
 						}
 						
-						g_d_s.SetSFXVolume(heart_old_x);
+						g_d_s.SetSFXVolume(heart_volume);
 						
 						// break leaves the loop so the final store below is skipped. Both paths
 						// store the touched item.
@@ -2134,20 +2134,20 @@ public class PressA : MonoBehaviour
 						float x_offset = -0.02f;
 						heart_location = new Vector3(heart_on.transform.position.x+x_offset,heart_on.transform.position.y,heart_on.transform.position.z);
 						
-						float heart_old_x = 0;
+						float heart_volume = 0;
 						
 						if(heart_location.x<(-18.53f))
 						{
 							heart_location.x = -18.53f;
-							heart_old_x = 0;
+							heart_volume = 0;
 						}
 						else if(heart_location.x>(-17.47f))
 						{
 							heart_location.x = -17.47f;
-							heart_old_x = 10;
+							heart_volume = 10;
 						}
 						else
-							heart_old_x = 10*(heart_location.x+20-1.47f)/1.04f;
+							heart_volume = 10*(heart_location.x+20-1.47f)/1.04f;
 						
 						heart_on.transform.position = heart_location;
 
@@ -2160,7 +2160,7 @@ public class PressA : MonoBehaviour
 							heart_highlighted = !heart_highlighted;
 						}
 						
-						g_d_s.SetSFXVolume(heart_old_x);
+						g_d_s.SetSFXVolume(heart_volume);
 						
 						options_highlighted[current_cursor] = currently_touching[current_cursor];
 						break;
@@ -2187,28 +2187,28 @@ public class PressA : MonoBehaviour
 							float x_offset = current_position.x-heart_on.transform.position.x;
 							heart_location = new Vector3(heart_on.transform.position.x+x_offset,heart_on.transform.position.y,heart_on.transform.position.z);
 							
-							float heart_old_x = 0;
+							float heart_volume = 0;
 							
 							if(heart_location.x<(-18.53f))
 							{
 								heart_location.x = -18.53f;
-								heart_old_x = 0;
+								heart_volume = 0;
 							}
 							else if(heart_location.x>(-17.47f))
 							{
 								heart_location.x = -17.47f;
-								heart_old_x = 10;
+								heart_volume = 10;
 							}
 							else
-								heart_old_x = 10*(heart_location.x+20-1.47f)/1.04f;
+								heart_volume = 10*(heart_location.x+20-1.47f)/1.04f;
 							
 							// The click only plays when dragging changes the value, so holding A
 							// on the heart stays silent while the cursor is still.
-							if(heart_old_x!=g_d_s.SFX_volume)
+							if(heart_volume!=g_d_s.SFX_volume)
 								PlaySoundEffect("hover_3",3);
 							
 							heart_on.transform.position = heart_location;
-							g_d_s.SetSFXVolume(heart_old_x);
+							g_d_s.SetSFXVolume(heart_volume);
 						}
 					}
 				}
@@ -2248,19 +2248,19 @@ public class PressA : MonoBehaviour
 		{
 			// Only remote 0's cursor moves, but all four cursors are tested. Parked cursors sit
 			// off the box.
-			bool currently_touching2 = false;
+			bool touching_yes = false;
 			for( current_cursor=0; current_cursor<4; current_cursor++)
 			{
 				Vector3 cursor_dimensions = cursor[current_cursor].transform.eulerAngles;
 				if(IsInRect(current_cursor_position[current_cursor].x+0.4f*Mathf.Sin(Mathf.Deg2Rad*cursor_dimensions.y),
 					current_cursor_position[current_cursor].z+0.4f*Mathf.Cos(Mathf.Deg2Rad*cursor_dimensions.y),
 					0.1f, 0.1f, confirm_location.x, confirm_location.z, 0.8f, 0.8f))
-					currently_touching2 = true;
+					touching_yes = true;
 			}
 			
 			// Hover on yes swaps which confirm button is shown by moving yes and no by 10 in
 			// opposite directions. prev_confirm keeps this to one move per change.
-			if(!currently_touching2)
+			if(!touching_yes)
 			{
 				if(prev_confirm)
 				{
@@ -2285,7 +2285,7 @@ public class PressA : MonoBehaviour
 					
 					// Pressing A anywhere off the yes box cancels back to options. The objects
 					// moved out must match those currently in: no is in when not hovering.
-					if(!currently_touching2)
+					if(!touching_yes)
 					{
 						confirm_career.transform.Translate(-10,0,0);
 						confirm_no.transform.Translate(-10,0,0);
