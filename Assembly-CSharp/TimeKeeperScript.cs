@@ -93,7 +93,7 @@ public class TimeKeeperScript : MonoBehaviour
 	private GameObject[] multx3;
 	private GameObject[] multx4;
 	private GameObject[] feedback_ani;
-	private GameObject[] test_dancer;
+	private GameObject[] dancer;
 	private GameObject[] shadow_dancer;
 	private float elapsed_time;
 	private float long_term_elapsed_time;
@@ -305,10 +305,10 @@ public class TimeKeeperScript : MonoBehaviour
 		{
 			for(int i = 0; i < number_of_players; i++)
 			{
-				test_dancer[i].animation.Stop();
-				test_dancer[i].animation[starting_dance_name].speed = dance_speed;
-				test_dancer[i].animation[starting_dance_name].wrapMode = WrapMode.Loop;
-				test_dancer[i].animation.Play(starting_dance_name);
+				dancer[i].animation.Stop();
+				dancer[i].animation[starting_dance_name].speed = dance_speed;
+				dancer[i].animation[starting_dance_name].wrapMode = WrapMode.Loop;
+				dancer[i].animation.Play(starting_dance_name);
 				
 				if(shadow_dancer[i] != null)
 				{
@@ -699,12 +699,12 @@ public class TimeKeeperScript : MonoBehaviour
 		scoreboard_results_scale = new Vector3[number_of_players];
 		feedback_record = new Scoring[number_of_players];
 		
-		test_dancer = new GameObject[number_of_players];
+		dancer = new GameObject[number_of_players];
 		shadow_dancer = new GameObject[number_of_players];
 		
 		for(int i = 0; i < number_of_players; i++)
 		{
-			test_dancer[i] = null;
+			dancer[i] = null;
 			shadow_dancer[i] = null;
 		}
 		
@@ -1237,19 +1237,19 @@ public class TimeKeeperScript : MonoBehaviour
 			{
 				if(object_text[i].name.StartsWith("Carl"))
 				{
-					test_dancer[0] = object_text[i];
+					dancer[0] = object_text[i];
 				}
 				else if(object_text[i].name.StartsWith("Jame"))
 				{
-					test_dancer[1] = object_text[i];
+					dancer[1] = object_text[i];
 				}
 				else if(object_text[i].name.StartsWith("Kend"))
 				{
-					test_dancer[2] = object_text[i];
+					dancer[2] = object_text[i];
 				}
 				else if(object_text[i].name.StartsWith("Loga"))
 				{
-					test_dancer[3] = object_text[i];
+					dancer[3] = object_text[i];
 				}
 			}
 			
@@ -1259,19 +1259,19 @@ public class TimeKeeperScript : MonoBehaviour
 			{
 				if(object_text[i].name.EndsWith("rlos"))
 				{
-					test_dancer[0] = object_text[i];
+					dancer[0] = object_text[i];
 				}
 				else if(object_text[i].name.EndsWith("ames"))
 				{
-					test_dancer[1] = object_text[i];
+					dancer[1] = object_text[i];
 				}
 				else if(object_text[i].name.EndsWith("dall"))
 				{
-					test_dancer[2] = object_text[i];
+					dancer[2] = object_text[i];
 				}
 				else if(object_text[i].name.EndsWith("ogan"))
 				{
-					test_dancer[3] = object_text[i];
+					dancer[3] = object_text[i];
 				}
 			}
 			if(object_text[i].name.StartsWith("shad"))
@@ -1628,12 +1628,12 @@ public class TimeKeeperScript : MonoBehaviour
 		for(int i = 0; i < number_of_players; i++)
 		{
 			int j = Random.Range(0, number_of_players);
-			Vector3 temp_position = test_dancer[i].transform.position;
-			Quaternion temp_rotation = test_dancer[i].transform.rotation;
-			test_dancer[i].transform.position = test_dancer[j].transform.position;
-			test_dancer[i].transform.rotation = test_dancer[j].transform.rotation;
-			test_dancer[j].transform.position = temp_position;
-			test_dancer[j].transform.rotation = temp_rotation;
+			Vector3 temp_position = dancer[i].transform.position;
+			Quaternion temp_rotation = dancer[i].transform.rotation;
+			dancer[i].transform.position = dancer[j].transform.position;
+			dancer[i].transform.rotation = dancer[j].transform.rotation;
+			dancer[j].transform.position = temp_position;
+			dancer[j].transform.rotation = temp_rotation;
 			
 			if(shadow_dancer[i] != null && shadow_dancer[j] != null)
 			{
@@ -1819,10 +1819,10 @@ public class TimeKeeperScript : MonoBehaviour
 		
 		for(int i = 0; i < number_of_players; i++)
 		{
-			test_dancer[i].animation.Stop();
-			test_dancer[i].animation[starting_dance_name].speed = dance_speed;
-			test_dancer[i].animation[starting_dance_name].wrapMode = WrapMode.Loop;
-			test_dancer[i].animation.Play(starting_dance_name);
+			dancer[i].animation.Stop();
+			dancer[i].animation[starting_dance_name].speed = dance_speed;
+			dancer[i].animation[starting_dance_name].wrapMode = WrapMode.Loop;
+			dancer[i].animation.Play(starting_dance_name);
 			
 			if(shadow_dancer[i] != null)
 			{
@@ -1917,9 +1917,9 @@ public class TimeKeeperScript : MonoBehaviour
 				{
 					for(int j = 0; j < number_of_players; j++)
 					{
-						if(test_dancer[j] != null)
+						if(dancer[j] != null)
 						{
-							test_dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = 0.0f;
+							dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = 0.0f;
 							if(shadow_dancer[j] != null)
 							{
 								shadow_dancer[j].animation[DanceMovesScript.shadow_move_name_array[i]].speed = 0.0f;
@@ -1998,9 +1998,9 @@ public class TimeKeeperScript : MonoBehaviour
 					{
 						for(int j = 0; j < number_of_players; j++)
 						{
-							if(test_dancer[j] != null)
+							if(dancer[j] != null)
 							{
-								test_dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = 0.0f;
+								dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = 0.0f;
 								if(shadow_dancer[j] != null)
 								{
 									shadow_dancer[j].animation[DanceMovesScript.shadow_move_name_array[i]].speed = 0.0f;
@@ -2029,9 +2029,9 @@ public class TimeKeeperScript : MonoBehaviour
 					{
 						for(int j = 0; j < number_of_players; j++)
 						{
-							if(test_dancer[j] != null)
+							if(dancer[j] != null)
 							{
-								test_dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = 0.0f;
+								dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = 0.0f;
 								if(shadow_dancer[j] != null)
 								{
 									shadow_dancer[j].animation[DanceMovesScript.shadow_move_name_array[i]].speed = 0.0f;
@@ -2111,9 +2111,9 @@ public class TimeKeeperScript : MonoBehaviour
 						{
 							for(int j = 0; j < number_of_players; j++)
 							{
-								if(test_dancer[j] != null)
+								if(dancer[j] != null)
 								{
-									test_dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = dance_speed;
+									dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = dance_speed;
 									if(shadow_dancer[j] != null)
 									{
 										shadow_dancer[j].animation[DanceMovesScript.shadow_move_name_array[i]].speed = dance_speed;
@@ -2186,9 +2186,9 @@ public class TimeKeeperScript : MonoBehaviour
 				{
 					for(int j = 0; j < number_of_players; j++)
 					{
-						if(test_dancer[j] != null)
+						if(dancer[j] != null)
 						{
-							test_dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = 0.0f;
+							dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = 0.0f;
 							if(shadow_dancer[j] != null)
 							{
 								shadow_dancer[j].animation[DanceMovesScript.shadow_move_name_array[i]].speed = 0.0f;
@@ -2236,9 +2236,9 @@ public class TimeKeeperScript : MonoBehaviour
 				{
 					for(int j = 0; j < number_of_players; j++)
 					{
-						if(test_dancer[j] != null)
+						if(dancer[j] != null)
 						{
-							test_dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = dance_speed;
+							dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = dance_speed;
 							if(shadow_dancer[j] != null)
 							{
 								shadow_dancer[j].animation[DanceMovesScript.shadow_move_name_array[i]].speed = dance_speed;
@@ -2537,9 +2537,9 @@ public class TimeKeeperScript : MonoBehaviour
 						
 						for(int j = 0; j < number_of_players; j++)
 						{
-							if(test_dancer[j] != null)
+							if(dancer[j] != null)
 							{
-								test_dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = 0.0f;
+								dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = 0.0f;
 								if(shadow_dancer[j] != null)
 								{
 									shadow_dancer[j].animation[DanceMovesScript.shadow_move_name_array[i]].speed = 0.0f;
@@ -2669,9 +2669,9 @@ public class TimeKeeperScript : MonoBehaviour
 					{
 						for(int j = 0; j < number_of_players; j++)
 						{
-							if(test_dancer[j] != null)
+							if(dancer[j] != null)
 							{
-								test_dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = dance_speed;
+								dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = dance_speed;
 								if(shadow_dancer[j] != null)
 								{
 									shadow_dancer[j].animation[DanceMovesScript.shadow_move_name_array[i]].speed = dance_speed;
@@ -2711,9 +2711,9 @@ public class TimeKeeperScript : MonoBehaviour
 						{
 							for(int j = 0; j < number_of_players; j++)
 							{
-								if(test_dancer[j] != null)
+								if(dancer[j] != null)
 								{
-									test_dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = 0.0f;
+									dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = 0.0f;
 									if(shadow_dancer[j] != null)
 									{
 										shadow_dancer[j].animation[DanceMovesScript.shadow_move_name_array[i]].speed = 0.0f;
@@ -2746,9 +2746,9 @@ public class TimeKeeperScript : MonoBehaviour
 							
 							for(int j = 0; j < number_of_players; j++)
 							{
-								if(test_dancer[j] != null)
+								if(dancer[j] != null)
 								{
-									test_dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = dance_speed;
+									dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = dance_speed;
 									if(shadow_dancer[j] != null)
 									{
 										shadow_dancer[j].animation[DanceMovesScript.shadow_move_name_array[i]].speed = dance_speed;
@@ -2884,9 +2884,9 @@ public class TimeKeeperScript : MonoBehaviour
 					{
 						for(int j = 0; j < number_of_players; j++)
 						{
-							if(test_dancer[j] != null)
+							if(dancer[j] != null)
 							{
-								test_dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = dance_speed;
+								dancer[j].animation[DanceMovesScript.move_name_array[i]].speed = dance_speed;
 								if(shadow_dancer[j] != null)
 								{
 									shadow_dancer[j].animation[DanceMovesScript.shadow_move_name_array[i]].speed = dance_speed;
@@ -3656,19 +3656,19 @@ public class TimeKeeperScript : MonoBehaviour
 						{
 							for(int j = 0; j < number_of_players; j++)
 							{
-								if(test_dancer[j] != null)
+								if(dancer[j] != null)
 								{
 									// If the dance move plays through, reset motion timer
-									if(!test_dancer[j].animation.isPlaying)
+									if(!dancer[j].animation.isPlaying)
 									{
 										card_instances[i].time_in_motion = -1.0f;
 									}
 									
 									int index = card_instances[i].card_index;
 									test_flag = 0;
-									test_dancer[j].animation[DanceMovesScript.move_name_array[index]].wrapMode = WrapMode.Loop;
-									test_dancer[j].animation[DanceMovesScript.move_name_array[index]].speed = dance_speed;
-									test_dancer[j].animation.CrossFade(DanceMovesScript.move_name_array[index], beat_length);
+									dancer[j].animation[DanceMovesScript.move_name_array[index]].wrapMode = WrapMode.Loop;
+									dancer[j].animation[DanceMovesScript.move_name_array[index]].speed = dance_speed;
+									dancer[j].animation.CrossFade(DanceMovesScript.move_name_array[index], beat_length);
 									
 									if(shadow_dancer[j] != null)
 									{
