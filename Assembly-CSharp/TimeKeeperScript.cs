@@ -357,7 +357,7 @@ public class TimeKeeperScript : MonoBehaviour
 			scores[player].Clear();
 		}
 		
-		float dainty_player_position = 0.0f;
+		float centering_offset = 0.0f;
 		if(centered)
 		{
 			int display_number_of_digits = 0;
@@ -371,7 +371,7 @@ public class TimeKeeperScript : MonoBehaviour
 			
 			int number_of_dash_spaces = (display_number_of_digits - 1) / 3;
 			
-			dainty_player_position = (how_far_apart * (display_number_of_digits - 1)) / 2 + (dash_space * number_of_dash_spaces) / 2;
+			centering_offset = (how_far_apart * (display_number_of_digits - 1)) / 2 + (dash_space * number_of_dash_spaces) / 2;
 		}
 		
 		int index = 0;
@@ -384,7 +384,7 @@ public class TimeKeeperScript : MonoBehaviour
 			
 			if(index >= 0 && index < 10)
 			{
-				GameObject number_instance = (GameObject)Instantiate(number_objects[index], position - new Vector3((how_far_apart_total - dainty_player_position), 0.0f, 0.0f), Quaternion.AngleAxis(180, new Vector3(0,1,0)));
+				GameObject number_instance = (GameObject)Instantiate(number_objects[index], position - new Vector3((how_far_apart_total - centering_offset), 0.0f, 0.0f), Quaternion.AngleAxis(180, new Vector3(0,1,0)));
 				
 				number_instance.transform.localScale = new Vector3(scale_nums * number_instance.transform.localScale.x, scale_nums * number_instance.transform.localScale.y, scale_nums * number_instance.transform.localScale.z);
 				
@@ -394,7 +394,7 @@ public class TimeKeeperScript : MonoBehaviour
 				{
 					how_far_apart_total += dash_space * space_nums;
 					
-					GameObject number_instance_b = (GameObject)Instantiate(number_objects[10], position - new Vector3((how_far_apart_total - dainty_player_position), 0.0f, 0.0f), Quaternion.AngleAxis(180, new Vector3(0,1,0)));
+					GameObject number_instance_b = (GameObject)Instantiate(number_objects[10], position - new Vector3((how_far_apart_total - centering_offset), 0.0f, 0.0f), Quaternion.AngleAxis(180, new Vector3(0,1,0)));
 					
 					number_instance_b.transform.localScale = new Vector3(scale_nums * number_instance_b.transform.localScale.x, scale_nums * number_instance_b.transform.localScale.y, scale_nums * number_instance_b.transform.localScale.z);
 					
@@ -3018,63 +3018,63 @@ public class TimeKeeperScript : MonoBehaviour
 						
 						if(great_percent + good_percent + ok_percent + miss_percent > 100)
 						{
-							int ether_diff = 100 - (great_percent + good_percent + ok_percent + miss_percent);
+							int percent_difference = 100 - (great_percent + good_percent + ok_percent + miss_percent);
 							
-							while(ether_diff < 0)
+							while(percent_difference < 0)
 							{
 								if(great_percent > 0)
 								{
 									great_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
-								else if(good_percent > 0 && ether_diff < 0)
+								else if(good_percent > 0 && percent_difference < 0)
 								{
 									good_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
-								else if(ok_percent > 0 && ether_diff < 0)
+								else if(ok_percent > 0 && percent_difference < 0)
 								{
 									ok_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
-								else if(miss_percent > 0 && ether_diff < 0)
+								else if(miss_percent > 0 && percent_difference < 0)
 								{
 									miss_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
 							}
 						}
 						
 						if(great_percent + good_percent + ok_percent + miss_percent < 100)
 						{
-							int ether_diff = 100 - (great_percent + good_percent + ok_percent + miss_percent);
+							int percent_difference = 100 - (great_percent + good_percent + ok_percent + miss_percent);
 							
 							if(great_percent + good_percent + ok_percent + miss_percent > 0)
 							{
-								while(ether_diff > 0)
+								while(percent_difference > 0)
 								{
 									if(great_percent > 0)
 									{
 										great_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 									
-									if(good_percent > 0 && ether_diff > 0)
+									if(good_percent > 0 && percent_difference > 0)
 									{
 										good_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 									
-									if(ok_percent > 0 && ether_diff > 0)
+									if(ok_percent > 0 && percent_difference > 0)
 									{
 										ok_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 									
-									if(miss_percent > 0 && ether_diff > 0)
+									if(miss_percent > 0 && percent_difference > 0)
 									{
 										miss_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 								}
 							}
@@ -3129,63 +3129,63 @@ public class TimeKeeperScript : MonoBehaviour
 						
 						if(great_percent + good_percent + ok_percent + miss_percent > 100)
 						{
-							int ether_diff = 100 - (great_percent + good_percent + ok_percent + miss_percent);
+							int percent_difference = 100 - (great_percent + good_percent + ok_percent + miss_percent);
 							
-							while(ether_diff < 0)
+							while(percent_difference < 0)
 							{
 								if(great_percent > 0)
 								{
 									great_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
-								else if(good_percent > 0 && ether_diff < 0)
+								else if(good_percent > 0 && percent_difference < 0)
 								{
 									good_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
-								else if(ok_percent > 0 && ether_diff < 0)
+								else if(ok_percent > 0 && percent_difference < 0)
 								{
 									ok_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
-								else if(miss_percent > 0 && ether_diff < 0)
+								else if(miss_percent > 0 && percent_difference < 0)
 								{
 									miss_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
 							}
 						}
 						
 						if(great_percent + good_percent + ok_percent + miss_percent < 100)
 						{
-							int ether_diff = 100 - (great_percent + good_percent + ok_percent + miss_percent);
+							int percent_difference = 100 - (great_percent + good_percent + ok_percent + miss_percent);
 							
 							if(great_percent + good_percent + ok_percent + miss_percent > 0)
 							{
-								while(ether_diff > 0)
+								while(percent_difference > 0)
 								{
 									if(great_percent > 0)
 									{
 										great_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 									
-									if(good_percent > 0 && ether_diff > 0)
+									if(good_percent > 0 && percent_difference > 0)
 									{
 										good_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 									
-									if(ok_percent > 0 && ether_diff > 0)
+									if(ok_percent > 0 && percent_difference > 0)
 									{
 										ok_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 									
-									if(miss_percent > 0 && ether_diff > 0)
+									if(miss_percent > 0 && percent_difference > 0)
 									{
 										miss_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 								}
 							}
@@ -3240,63 +3240,63 @@ public class TimeKeeperScript : MonoBehaviour
 						
 						if(great_percent + good_percent + ok_percent + miss_percent > 100)
 						{
-							int ether_diff = 100 - (great_percent + good_percent + ok_percent + miss_percent);
+							int percent_difference = 100 - (great_percent + good_percent + ok_percent + miss_percent);
 							
-							while(ether_diff < 0)
+							while(percent_difference < 0)
 							{
 								if(great_percent > 0)
 								{
 									great_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
-								else if(good_percent > 0 && ether_diff < 0)
+								else if(good_percent > 0 && percent_difference < 0)
 								{
 									good_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
-								else if(ok_percent > 0 && ether_diff < 0)
+								else if(ok_percent > 0 && percent_difference < 0)
 								{
 									ok_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
-								else if(miss_percent > 0 && ether_diff < 0)
+								else if(miss_percent > 0 && percent_difference < 0)
 								{
 									miss_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
 							}
 						}
 						
 						if(great_percent + good_percent + ok_percent + miss_percent < 100)
 						{
-							int ether_diff = 100 - (great_percent + good_percent + ok_percent + miss_percent);
+							int percent_difference = 100 - (great_percent + good_percent + ok_percent + miss_percent);
 							
 							if(great_percent + good_percent + ok_percent + miss_percent > 0)
 							{
-								while(ether_diff > 0)
+								while(percent_difference > 0)
 								{
 									if(great_percent > 0)
 									{
 										great_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 									
-									if(good_percent > 0 && ether_diff > 0)
+									if(good_percent > 0 && percent_difference > 0)
 									{
 										good_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 									
-									if(ok_percent > 0 && ether_diff > 0)
+									if(ok_percent > 0 && percent_difference > 0)
 									{
 										ok_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 									
-									if(miss_percent > 0 && ether_diff > 0)
+									if(miss_percent > 0 && percent_difference > 0)
 									{
 										miss_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 								}
 							}
@@ -3350,63 +3350,63 @@ public class TimeKeeperScript : MonoBehaviour
 						
 						if(great_percent + good_percent + ok_percent + miss_percent > 100)
 						{
-							int ether_diff = 100 - (great_percent + good_percent + ok_percent + miss_percent);
+							int percent_difference = 100 - (great_percent + good_percent + ok_percent + miss_percent);
 							
-							while(ether_diff < 0)
+							while(percent_difference < 0)
 							{
 								if(great_percent > 0)
 								{
 									great_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
-								else if(good_percent > 0 && ether_diff < 0)
+								else if(good_percent > 0 && percent_difference < 0)
 								{
 									good_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
-								else if(ok_percent > 0 && ether_diff < 0)
+								else if(ok_percent > 0 && percent_difference < 0)
 								{
 									ok_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
-								else if(miss_percent > 0 && ether_diff < 0)
+								else if(miss_percent > 0 && percent_difference < 0)
 								{
 									miss_percent--;
-									ether_diff++;
+									percent_difference++;
 								}
 							}
 						}
 						
 						if(great_percent + good_percent + ok_percent + miss_percent < 100)
 						{
-							int ether_diff = 100 - (great_percent + good_percent + ok_percent + miss_percent);
+							int percent_difference = 100 - (great_percent + good_percent + ok_percent + miss_percent);
 							
 							if(great_percent + good_percent + ok_percent + miss_percent > 0)
 							{
-								while(ether_diff > 0)
+								while(percent_difference > 0)
 								{
 									if(great_percent > 0)
 									{
 										great_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 									
-									if(good_percent > 0 && ether_diff > 0)
+									if(good_percent > 0 && percent_difference > 0)
 									{
 										good_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 									
-									if(ok_percent > 0 && ether_diff > 0)
+									if(ok_percent > 0 && percent_difference > 0)
 									{
 										ok_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 									
-									if(miss_percent > 0 && ether_diff > 0)
+									if(miss_percent > 0 && percent_difference > 0)
 									{
 										miss_percent++;
-										ether_diff--;
+										percent_difference--;
 									}
 								}
 							}
