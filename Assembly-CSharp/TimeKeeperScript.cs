@@ -2144,7 +2144,7 @@ public class TimeKeeperScript : MonoBehaviour
 			{
 				start_now = false;
 				paused = false;
-				main_camera.audio.Play((ulong)2400);
+				main_camera.audio.Play(2400);
 			}
 			
 			// Cutscene controls: wii plus (pause/play)
@@ -2587,19 +2587,19 @@ public class TimeKeeperScript : MonoBehaviour
 						g_d_s.SetHighScore(g_d_s.song_number, local_high_score);
 						
 						int star_calculate = 1;
-						if(((float)local_high_score) / ((float)local_high_score_complexity) >= 0.7f)
+						if((float)local_high_score / local_high_score_complexity >= 0.7f)
 						{
 							star_calculate = 5;
 						}
-						else if(((float)local_high_score) / ((float)local_high_score_complexity) >= 0.45f)
+						else if((float)local_high_score / local_high_score_complexity >= 0.45f)
 						{
 							star_calculate = 4;
 						}
-						else if(((float)local_high_score) / ((float)local_high_score_complexity) >= 0.25f)
+						else if((float)local_high_score / local_high_score_complexity >= 0.25f)
 						{
 							star_calculate = 3;
 						}
-						else if(((float)local_high_score) / ((float)local_high_score_complexity) >= 0.1f)
+						else if((float)local_high_score / local_high_score_complexity >= 0.1f)
 						{
 							star_calculate = 2;
 						}
@@ -3011,10 +3011,10 @@ public class TimeKeeperScript : MonoBehaviour
 						
 						ShowNumber(0, end_score, end_position_1, true, true);
 						
-						int great_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[0].great / ((float)feedback_record[0].move_number)));
-						int good_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[0].good / ((float)feedback_record[0].move_number)));
-						int ok_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[0].ok / ((float)feedback_record[0].move_number)));
-						int miss_percent = (int)(100.0f * ((float)feedback_record[0].miss / ((float)feedback_record[0].move_number)));
+						int great_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[0].great / feedback_record[0].move_number));
+						int good_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[0].good / feedback_record[0].move_number));
+						int ok_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[0].ok / feedback_record[0].move_number));
+						int miss_percent = (int)(100.0f * ((float)feedback_record[0].miss / feedback_record[0].move_number));
 						
 						if(great_percent + good_percent + ok_percent + miss_percent > 100)
 						{
@@ -3122,10 +3122,10 @@ public class TimeKeeperScript : MonoBehaviour
 						
 						ShowNumber(1, end_score, end_position_2, true, true);
 						
-						int great_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[1].great / ((float)feedback_record[1].move_number)));
-						int good_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[1].good / ((float)feedback_record[1].move_number)));
-						int ok_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[1].ok / ((float)feedback_record[1].move_number)));
-						int miss_percent = (int)(100.0f * ((float)feedback_record[1].miss / ((float)feedback_record[1].move_number)));
+						int great_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[1].great / feedback_record[1].move_number));
+						int good_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[1].good / feedback_record[1].move_number));
+						int ok_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[1].ok / feedback_record[1].move_number));
+						int miss_percent = (int)(100.0f * ((float)feedback_record[1].miss / feedback_record[1].move_number));
 						
 						if(great_percent + good_percent + ok_percent + miss_percent > 100)
 						{
@@ -3233,10 +3233,10 @@ public class TimeKeeperScript : MonoBehaviour
 						
 						ShowNumber(2, end_score, end_position_3, true, true);
 						
-						int great_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[2].great / ((float)feedback_record[2].move_number)));
-						int good_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[2].good / ((float)feedback_record[2].move_number)));
-						int ok_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[2].ok / ((float)feedback_record[2].move_number)));
-						int miss_percent = (int)(100.0f * ((float)feedback_record[2].miss / ((float)feedback_record[2].move_number)));
+						int great_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[2].great / feedback_record[2].move_number));
+						int good_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[2].good / feedback_record[2].move_number));
+						int ok_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[2].ok / feedback_record[2].move_number));
+						int miss_percent = (int)(100.0f * ((float)feedback_record[2].miss / feedback_record[2].move_number));
 						
 						if(great_percent + good_percent + ok_percent + miss_percent > 100)
 						{
@@ -3343,10 +3343,10 @@ public class TimeKeeperScript : MonoBehaviour
 						}
 						ShowNumber(3, end_score, end_position_4, true, true);
 						
-						int great_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[3].great / ((float)feedback_record[3].move_number)));
-						int good_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[3].good / ((float)feedback_record[3].move_number)));
-						int ok_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[3].ok / ((float)feedback_record[3].move_number)));
-						int miss_percent = (int)(100.0f * ((float)feedback_record[3].miss / ((float)feedback_record[3].move_number)));
+						int great_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[3].great / feedback_record[3].move_number));
+						int good_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[3].good / feedback_record[3].move_number));
+						int ok_percent = Mathf.CeilToInt(100.0f * ((float)feedback_record[3].ok / feedback_record[3].move_number));
+						int miss_percent = (int)(100.0f * ((float)feedback_record[3].miss / feedback_record[3].move_number));
 						
 						if(great_percent + good_percent + ok_percent + miss_percent > 100)
 						{
