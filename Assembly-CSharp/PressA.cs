@@ -268,7 +268,6 @@ public class PressA : MonoBehaviour
 	{
 		const float height_of_line = 2.7f;
 		float credit_speed = 5.0f*credits_speed_multiplier;
-		Vector3 initial_offset = new Vector3(-85,0,0);
 		
 		float height_offset_to_move = credit_speed*Time.deltaTime;
 		
@@ -332,7 +331,7 @@ public class PressA : MonoBehaviour
 			i++;
 			
 			
-			float line_width = ShowLine(credit_lines, CreditsList.credits_list[i-1], overall_offset);
+			ShowLine(credit_lines, CreditsList.credits_list[i-1], overall_offset);
 			
 			overall_offset += new Vector3(0,-height_of_line,0);
 		}

@@ -3958,7 +3958,6 @@ public class TimeKeeperScript : MonoBehaviour
 	private void CameraMovement()
 	{
 		float time_length = end_time - start_time;
-		float max = time_length / 2;
 		
 		if(vertical_camera_movement)
 		{
@@ -3989,7 +3988,6 @@ public class TimeKeeperScript : MonoBehaviour
 		}
 		
 		float radius = camera_radius_xz;
-		float xz_angle = angle;
 		float height_tweak = 1.0f;
 		
 		Vector3 new_position = new Vector3(look_at_position.x + radius * Mathf.Cos(angle), camera_height - height_tweak * Mathf.Sin(multiplier * yaw), look_at_position.z + radius * Mathf.Sin(angle));
