@@ -23,11 +23,11 @@ public class Song14Worldwide : SongDataScript {
 		career_lag = 0.25f;
 		// One card cue per beat, in play order. The values are whole numbers stored as floats, and
 		// the lowest here is 1. Line wrapping inside the literal has no meaning.
-		float[] array = new float[] {
+		float[] beat_times = new float[] {
 			24f, 25f, 25f, 25f, 23f, 23f, 23f, 24f, 5f, 5f, 5f, 5f, 5f, 5f, 5f, 5f, 11f, 11f, 11f, 11f, 9f, 9f, 3f, 7f, 5f, 5f, 5f, 5f, 9f, 9f, 9f, 9f, 24f, 24f, 24f, 13f, 13f, 13f, 13f, 21f, 15f, 15f, 15f, 23f, 23f, 23f, 1f, 1f, 1f, 1f, 9f, 9f, 9f, 9f, 1f, 1f, 1f, 18f, 18f, 22f, 22f, 22f,
 			25f, 25f, 25f, 13f, 13f, 25f, 25f, 25f, 21f, 21f, 11f, 11f, 11f, 11f, 22f, 22f, 16f, 16f, 16f, 16f, 2f, 2f, 2f, 2f, 2f, 2f, 16f, 16f, 1f, 1f, 1f, 1f, 25f, 8f, 8f, 8f, 24f, 24f, 24f, 5f, 5f, 5f, 5f, 8f, 22f, 22f, 22f, 5f, 5f, 5f, 5f, 15f, 15f
 		};
-		beat_time_array = array;
+		beat_time_array = beat_times;
 		// Taken from the array itself, so it always matches what the chart actually holds, even if
 		// number_of_beats is not updated.
 		beat_time_array_length = beat_time_array.Length;
@@ -36,7 +36,7 @@ public class Song14Worldwide : SongDataScript {
 		dance_speed = (0.56666666f) / beat_length;
 		// Timed lyric words. The second argument is the time in seconds, and the times rise
 		// through the list. A trailing "\n" on a word marks where a displayed line ends.
-		Word[] array2 = new Word[] { 
+		Word[] words = new Word[] { 
 			new Word("oh", 3.6f),
 			new Word("wait", 6.8f),
 			new Word("a", 8.1f),
@@ -382,7 +382,7 @@ public class Song14Worldwide : SongDataScript {
 		};
 		// The final entry has no text and only closes the list at 221.3 s, just after the last
 		// real word.
-		lyric_array = array2;
+		lyric_array = words;
 		// The closing entry is excluded, so number_of_words counts only sung words. Appending
 		// words after that entry would leave the last real word uncounted.
 		number_of_words = lyric_array.Length - 1;

@@ -23,7 +23,7 @@ public class Song15NoIdea : SongDataScript {
 		career_lag = 0.35f;
 		// One card cue per beat, in play order. Values here run from 0 to 25 and are whole numbers
 		// stored as floats. The tab and row layout carries no meaning.
-		float[] array = new float[] {
+		float[] beat_times = new float[] {
             18f,	18f,	18f,	4f,	4f,	4f,	6f,	6f,	6f,	6f,	13f,	13f,	13f,	15f,	16f,	16f,	16f,	6f,	6f,	6f,	15f,	9f,	9f,	25f,	25f,	25f,
             3f,	18f,	18f,	18f,	18f,	7f,	21f,	23f,	23f,	22f,	22f,	6f,	6f,	22f,	22f,	22f,	11f,	11f,	11f,	11f,	8f,	8f,	0f,	0f,	0f,	18f,	18f,
             18f,	18f,	25f,	0f,	0f,	0f,	11f,	11f,	11f,	4f,	4f,	2f,	2f,	2f,	2f,	10f,	10f,	17f,	18f,	18f,	18f,	18f,	0f,	11f,	11f,	8f,
@@ -33,7 +33,7 @@ public class Song15NoIdea : SongDataScript {
             2f,	2f,	2f,	2f,	2f,	2f,	0f,	0f,	17f,	17f,	8f,	3f,	15f,	15f,	15f,	4f,	4f,	4f,	22f,	22f,	22f,	25f,	11f,	11f,	18f,	18f,
             18f,	16f,	16f,	16f,	0f,	0f,	5f,	5f,	5f,	5f,	3f,	24f,	24f,	6f,	6f,	6f
 		};
-		beat_time_array = array;
+		beat_time_array = beat_times;
 		// Read from the array, not from number_of_beats, so this length reflects the real number
 		// of cues.
 		beat_time_array_length = beat_time_array.Length;
@@ -43,7 +43,7 @@ public class Song15NoIdea : SongDataScript {
 		// Timed lyric words, with the time in seconds as the second argument. A word ending in
 		// "\n" closes a displayed line. Long gaps between words, such as 92.1 s to 100.6 s, are
 		// instrumental stretches with no lyric change.
-		Word[] array2 = new Word[] { 
+		Word[] words = new Word[] { 
             new Word ("i'll", 4.2f),
             new Word ("love", 4.5f),
             new Word ("you", 4.9f),
@@ -379,7 +379,7 @@ public class Song15NoIdea : SongDataScript {
         };
 		// The last entry has no text and sits at 280.8 s, one second after the final "here\n",
 		// closing the list.
-		lyric_array = array2;
+		lyric_array = words;
 		// Minus one so the closing entry is not counted as a word. Any new words must go before
 		// it, or the last real word drops out of the count.
 		number_of_words = lyric_array.Length - 1;

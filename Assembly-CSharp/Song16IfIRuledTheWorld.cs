@@ -24,7 +24,7 @@ public class Song16IfIRuledTheWorld : SongDataScript
 
 				// One dance move index per cued beat. Values here range from 0 to 25. There are
 				// 100 entries, which need not equal number_of_beats.
-				float[] temp1 = new float[]
+				float[] beat_times = new float[]
 				{
 					8,  8,  8,  8,  7,  4,  4,  4,  22,  22,  0,  0,  8,  8,  11, 
 					11, 11, 21, 21, 21, 1,  1,  4,  4,   9,  9,  6,  6,  6,  11, 
@@ -34,7 +34,7 @@ public class Song16IfIRuledTheWorld : SongDataScript
 					0,  0,  1,  1,  6,  6,  6,  6,  17,  17, 0,  0,  0,  15, 13, 
 					13, 13, 10, 10, 10, 9,  9,  9,  9,   7
 				};
-						beat_time_array=temp1;
+						beat_time_array=beat_times;
 						// The length comes from the array itself, not from number_of_beats, so
 						// editing the move list keeps this count in step.
 						beat_time_array_length = beat_time_array.Length;
@@ -45,7 +45,7 @@ public class Song16IfIRuledTheWorld : SongDataScript
 
 						// Each Word pairs the text shown with its start time, on the same seconds
 						// scale as the beats. A trailing "\n" ends a displayed lyric line.
-						Word[] temp2 = new Word[]
+						Word[] words = new Word[]
 				{
 					new Word("if", 9),
 					new Word("i", 9.2f),
@@ -622,7 +622,7 @@ public class Song16IfIRuledTheWorld : SongDataScript
 
 			// The last entry is an empty Word used only as an end time. It is why the count below
 			// subtracts one.
-			lyric_array = temp2;
+			lyric_array = words;
 				// The count excludes the trailing empty marker: Length - 1.
 				number_of_words = lyric_array.Length - 1;
 				// Index of the first word on the second line. "world\n" at index 4 closes line
