@@ -16,11 +16,11 @@ public class Song16IfIRuledTheWorld : SongDataScript
 				// just before the final lyric marker at 176.3 s.
 				number_of_beats = 303;
 				// Seconds per beat. Every derived timing below scales from this value.
-				beat_length = (float)0.577;
+				beat_length = 0.577f;
 				// Cards travel for five beats: 5 * 0.577 = 2.885 s.
 				card_movement_time = 5*beat_length;
 				// Lag value set per song. It is 0.35 here and 0.25 in Song17WindowsDown.
-				career_lag = (float)0.35;
+				career_lag = 0.35f;
 
 				// One dance move index per cued beat. Values here range from 0 to 25. There are
 				// 100 entries, which need not equal number_of_beats.

@@ -14,10 +14,10 @@ public class Song17WindowsDown : SongDataScript
 				song_difficulty = 1;
 				// 404 beats * 0.47 s is about 189.9 s, just before the final marker at 191.1 s.
 				number_of_beats = 404;
-				beat_length = (float)0.47;
+				beat_length = 0.47f;
 				// Five beats of card travel: 5 * 0.47 = 2.35 s.
 				card_movement_time = 5*beat_length;
-				career_lag = (float)0.25;
+				career_lag = 0.25f;
 
 				// 142 move indices, one per cued beat. Values here range from 0 to 25.
 				float[] temp1 = new float[]
