@@ -19,8 +19,8 @@ public class GlobalDataScript : MonoBehaviour
 	public int lyrics_on;
 	public int cards_on;
 	public int career_level;
-	public int[] high_score = new int[17];
-	public int[] high_stars = new int[17];
+	public int[] high_score = new int[number_of_songs];
+	public int[] high_stars = new int[number_of_songs];
 	
 	private const int number_of_songs = 17;
 	/// <summary>
