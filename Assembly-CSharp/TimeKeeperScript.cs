@@ -738,752 +738,752 @@ public class TimeKeeperScript : MonoBehaviour
 		highlight_mat = (Material)Resources.Load("alphabet_red_mat");
 		highlight_tex = (Texture)Resources.Load("alphabet_red_tex");
 		
-		GameObject[] object_text = (GameObject[])FindObjectsOfType(typeof(GameObject));
+		GameObject[] all = (GameObject[])FindObjectsOfType(typeof(GameObject));
 		
-		for(int i = 0; i < object_text.Length; i++)
+		for(int i = 0; i < all.Length; i++)
 		{
 			
-			if(object_text[i].name.StartsWith("Bank") && object_text[i].name.EndsWith("Left"))
+			if(all[i].name.StartsWith("Bank") && all[i].name.EndsWith("Left"))
 			{
-				bank_light_left = object_text[i];
+				bank_light_left = all[i];
 			}
-			if(object_text[i].name.StartsWith("Bank") && object_text[i].name.EndsWith("ight"))
+			if(all[i].name.StartsWith("Bank") && all[i].name.EndsWith("ight"))
 			{
-				bank_light_right = object_text[i];
+				bank_light_right = all[i];
 			}
-			if(object_text[i].name.StartsWith("hang") && object_text[i].name.EndsWith("ht_1"))
+			if(all[i].name.StartsWith("hang") && all[i].name.EndsWith("ht_1"))
 			{
-				hanging_light[0] = object_text[i];
+				hanging_light[0] = all[i];
 			}
-			if(object_text[i].name.StartsWith("hang") && object_text[i].name.EndsWith("ht_2"))
+			if(all[i].name.StartsWith("hang") && all[i].name.EndsWith("ht_2"))
 			{
-				hanging_light[1] = object_text[i];
+				hanging_light[1] = all[i];
 			}
-			if(object_text[i].name.StartsWith("hang") && object_text[i].name.EndsWith("ht_3"))
+			if(all[i].name.StartsWith("hang") && all[i].name.EndsWith("ht_3"))
 			{
-				hanging_light[2] = object_text[i];
+				hanging_light[2] = all[i];
 			}
-			if(object_text[i].name.StartsWith("hang") && object_text[i].name.EndsWith("ht_4"))
+			if(all[i].name.StartsWith("hang") && all[i].name.EndsWith("ht_4"))
 			{
-				hanging_light[3] = object_text[i];
-			}
-			
-			if(object_text[i].name.StartsWith("hang") && object_text[i].name.EndsWith("_b_1"))
-			{
-				hanging_light_b[0] = object_text[i];
-			}
-			if(object_text[i].name.StartsWith("hang") && object_text[i].name.EndsWith("_b_2"))
-			{
-				hanging_light_b[1] = object_text[i];
-			}
-			if(object_text[i].name.StartsWith("hang") && object_text[i].name.EndsWith("_b_3"))
-			{
-				hanging_light_b[2] = object_text[i];
-			}
-			if(object_text[i].name.StartsWith("hang") && object_text[i].name.EndsWith("_b_4"))
-			{
-				hanging_light_b[3] = object_text[i];
+				hanging_light[3] = all[i];
 			}
 			
-			if(object_text[i].name.StartsWith("Soun") && object_text[i].name.EndsWith("urce"))
+			if(all[i].name.StartsWith("hang") && all[i].name.EndsWith("_b_1"))
 			{
-				sound_effects_source = object_text[i];
+				hanging_light_b[0] = all[i];
 			}
-			if(object_text[i].name.StartsWith("Soun") && object_text[i].name.EndsWith("ce 2"))
+			if(all[i].name.StartsWith("hang") && all[i].name.EndsWith("_b_2"))
 			{
-				sound_effects_source_2 = object_text[i];
+				hanging_light_b[1] = all[i];
 			}
-			if(object_text[i].name.StartsWith("quit") && object_text[i].name.EndsWith("opup"))
+			if(all[i].name.StartsWith("hang") && all[i].name.EndsWith("_b_3"))
 			{
-				quit_confirm = object_text[i];
+				hanging_light_b[2] = all[i];
 			}
-			if(object_text[i].name.StartsWith("rest") && object_text[i].name.EndsWith("tart"))
+			if(all[i].name.StartsWith("hang") && all[i].name.EndsWith("_b_4"))
 			{
-				quit_restart = object_text[i];
+				hanging_light_b[3] = all[i];
 			}
-			if(object_text[i].name.StartsWith("quit") && object_text[i].name.EndsWith("quit"))
+			
+			if(all[i].name.StartsWith("Soun") && all[i].name.EndsWith("urce"))
 			{
-				quit_quit = object_text[i];
+				sound_effects_source = all[i];
 			}
-			if(object_text[i].name.StartsWith("paus") && object_text[i].name.EndsWith("opup"))
+			if(all[i].name.StartsWith("Soun") && all[i].name.EndsWith("ce 2"))
 			{
-				pause_menu = object_text[i];
+				sound_effects_source_2 = all[i];
 			}
-			if(object_text[i].name.StartsWith("reco") && object_text[i].name.EndsWith("opup"))
+			if(all[i].name.StartsWith("quit") && all[i].name.EndsWith("opup"))
 			{
-				controller_warning = object_text[i];
+				quit_confirm = all[i];
 			}
-			if(object_text[i].name.StartsWith("reco") && object_text[i].name.EndsWith("inus"))
+			if(all[i].name.StartsWith("rest") && all[i].name.EndsWith("tart"))
 			{
-				controller_minus = object_text[i];
+				quit_restart = all[i];
 			}
-			if(object_text[i].name.StartsWith("blac") && object_text[i].name.EndsWith("_out"))
+			if(all[i].name.StartsWith("quit") && all[i].name.EndsWith("quit"))
 			{
-				black_out = object_text[i];
+				quit_quit = all[i];
+			}
+			if(all[i].name.StartsWith("paus") && all[i].name.EndsWith("opup"))
+			{
+				pause_menu = all[i];
+			}
+			if(all[i].name.StartsWith("reco") && all[i].name.EndsWith("opup"))
+			{
+				controller_warning = all[i];
+			}
+			if(all[i].name.StartsWith("reco") && all[i].name.EndsWith("inus"))
+			{
+				controller_minus = all[i];
+			}
+			if(all[i].name.StartsWith("blac") && all[i].name.EndsWith("_out"))
+			{
+				black_out = all[i];
 			}
 			
 			
 			
 			// cards
-			if(object_text[i].name.EndsWith("rd_a"))
+			if(all[i].name.EndsWith("rd_a"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_b"))
+			if(all[i].name.EndsWith("rd_b"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_c"))
+			if(all[i].name.EndsWith("rd_c"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_d"))
+			if(all[i].name.EndsWith("rd_d"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_e"))
+			if(all[i].name.EndsWith("rd_e"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_f"))
+			if(all[i].name.EndsWith("rd_f"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_g"))
+			if(all[i].name.EndsWith("rd_g"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_h"))
+			if(all[i].name.EndsWith("rd_h"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_i"))
+			if(all[i].name.EndsWith("rd_i"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_j"))
+			if(all[i].name.EndsWith("rd_j"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_k"))
+			if(all[i].name.EndsWith("rd_k"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_l"))
+			if(all[i].name.EndsWith("rd_l"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_m"))
+			if(all[i].name.EndsWith("rd_m"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_n"))
+			if(all[i].name.EndsWith("rd_n"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_o"))
+			if(all[i].name.EndsWith("rd_o"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_p"))
+			if(all[i].name.EndsWith("rd_p"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_q"))
+			if(all[i].name.EndsWith("rd_q"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_r"))
+			if(all[i].name.EndsWith("rd_r"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_s"))
+			if(all[i].name.EndsWith("rd_s"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_t"))
+			if(all[i].name.EndsWith("rd_t"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_u"))
+			if(all[i].name.EndsWith("rd_u"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_v"))
+			if(all[i].name.EndsWith("rd_v"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_w"))
+			if(all[i].name.EndsWith("rd_w"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_x"))
+			if(all[i].name.EndsWith("rd_x"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_y"))
+			if(all[i].name.EndsWith("rd_y"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("rd_z"))
+			if(all[i].name.EndsWith("rd_z"))
 			{
-				cards.Add(object_text[i]);
+				cards.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("peat"))
+			if(all[i].name.EndsWith("peat"))
 			{
-				card_repeat = object_text[i];
+				card_repeat = all[i];
 			}
 			
 			//nedsy
-			if(object_text[i].name.EndsWith("ed_a"))
+			if(all[i].name.EndsWith("ed_a"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_b"))
+			if(all[i].name.EndsWith("ed_b"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_c"))
+			if(all[i].name.EndsWith("ed_c"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_d"))
+			if(all[i].name.EndsWith("ed_d"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_e"))
+			if(all[i].name.EndsWith("ed_e"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_f"))
+			if(all[i].name.EndsWith("ed_f"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_g"))
+			if(all[i].name.EndsWith("ed_g"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_h"))
+			if(all[i].name.EndsWith("ed_h"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_i"))
+			if(all[i].name.EndsWith("ed_i"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_j"))
+			if(all[i].name.EndsWith("ed_j"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_k"))
+			if(all[i].name.EndsWith("ed_k"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_l"))
+			if(all[i].name.EndsWith("ed_l"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_m"))
+			if(all[i].name.EndsWith("ed_m"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_n"))
+			if(all[i].name.EndsWith("ed_n"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_o"))
+			if(all[i].name.EndsWith("ed_o"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_p"))
+			if(all[i].name.EndsWith("ed_p"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_q"))
+			if(all[i].name.EndsWith("ed_q"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_r"))
+			if(all[i].name.EndsWith("ed_r"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_s"))
+			if(all[i].name.EndsWith("ed_s"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_t"))
+			if(all[i].name.EndsWith("ed_t"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_u"))
+			if(all[i].name.EndsWith("ed_u"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_v"))
+			if(all[i].name.EndsWith("ed_v"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_w"))
+			if(all[i].name.EndsWith("ed_w"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_x"))
+			if(all[i].name.EndsWith("ed_x"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_y"))
+			if(all[i].name.EndsWith("ed_y"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
-			if(object_text[i].name.EndsWith("ed_z"))
+			if(all[i].name.EndsWith("ed_z"))
 			{
-				neds.Add(object_text[i]);
+				neds.Add(all[i]);
 			}
 			
 			//cameras
-			if(object_text[i].name.StartsWith("Worl"))
+			if(all[i].name.StartsWith("Worl"))
 			{
-				main_camera = object_text[i];
+				main_camera = all[i];
 			}
-			if(object_text[i].name.EndsWith("mera") && object_text[i].name.StartsWith("Kara"))
+			if(all[i].name.EndsWith("mera") && all[i].name.StartsWith("Kara"))
 			{
-				karaoke_camera = object_text[i];
+				karaoke_camera = all[i];
 			}
-			if(object_text[i].name.EndsWith("mera") && object_text[i].name.StartsWith("Main"))
+			if(all[i].name.EndsWith("mera") && all[i].name.StartsWith("Main"))
 			{
-				ui_camera = object_text[i];
+				ui_camera = all[i];
 			}
-			if(object_text[i].name.EndsWith("mera") && object_text[i].name.StartsWith("Cut "))
+			if(all[i].name.EndsWith("mera") && all[i].name.StartsWith("Cut "))
 			{
-				cut_camera = object_text[i];
+				cut_camera = all[i];
 			}
-			if(object_text[i].name.EndsWith("mera") && object_text[i].name.StartsWith("Card"))
+			if(all[i].name.EndsWith("mera") && all[i].name.StartsWith("Card"))
 			{
-				card_camera = object_text[i];
-			}
-			
-			
-			if(object_text[i].name.EndsWith("ic_a") && object_text[i].name.StartsWith("stat"))
-			{
-				static_a = object_text[i];
-			}
-			if(object_text[i].name.EndsWith("ic_b") && object_text[i].name.StartsWith("stat"))
-			{
-				static_b = object_text[i];
+				card_camera = all[i];
 			}
 			
-			if(object_text[i].name.EndsWith("tery") && object_text[i].name.StartsWith("cut_"))
+			
+			if(all[i].name.EndsWith("ic_a") && all[i].name.StartsWith("stat"))
 			{
-				battery = object_text[i];
+				static_a = all[i];
 			}
-			if(object_text[i].name.EndsWith("_rec") && object_text[i].name.StartsWith("cut_"))
+			if(all[i].name.EndsWith("ic_b") && all[i].name.StartsWith("stat"))
 			{
-				recording = object_text[i];
+				static_b = all[i];
 			}
-			if(object_text[i].name.EndsWith("icle") && object_text[i].name.StartsWith("cut_"))
+			
+			if(all[i].name.EndsWith("tery") && all[i].name.StartsWith("cut_"))
 			{
-				reticle = object_text[i];
+				battery = all[i];
 			}
-			if(object_text[i].name.EndsWith("lack") && object_text[i].name.StartsWith("blac"))
+			if(all[i].name.EndsWith("_rec") && all[i].name.StartsWith("cut_"))
 			{
-				black = object_text[i];
+				recording = all[i];
 			}
-			if(object_text[i].name.EndsWith("pe_l") && object_text[i].name.StartsWith("zebr"))
+			if(all[i].name.EndsWith("icle") && all[i].name.StartsWith("cut_"))
 			{
-				zebra_left = object_text[i];
+				reticle = all[i];
 			}
-			if(object_text[i].name.EndsWith("pe_r") && object_text[i].name.StartsWith("zebr"))
+			if(all[i].name.EndsWith("lack") && all[i].name.StartsWith("blac"))
 			{
-				zebra_right = object_text[i];
+				black = all[i];
 			}
-			if(object_text[i].name.EndsWith("rent") && object_text[i].name.StartsWith("Came"))
+			if(all[i].name.EndsWith("pe_l") && all[i].name.StartsWith("zebr"))
 			{
-				camera_parent = object_text[i];
+				zebra_left = all[i];
+			}
+			if(all[i].name.EndsWith("pe_r") && all[i].name.StartsWith("zebr"))
+			{
+				zebra_right = all[i];
+			}
+			if(all[i].name.EndsWith("rent") && all[i].name.StartsWith("Came"))
+			{
+				camera_parent = all[i];
 				camera_parent_position = camera_parent.transform.position;
 				camera_parent_rotation = camera_parent.transform.rotation;
 			}
 			
 			
-			if(object_text[i].name.EndsWith("ause"))
+			if(all[i].name.EndsWith("ause"))
 			{
-				pause_message = object_text[i];
+				pause_message = all[i];
 			}
 			
 			
-			if(object_text[i].name.EndsWith("at_1"))
+			if(all[i].name.EndsWith("at_1"))
 			{
-				ani_great[0] = object_text[i];
+				ani_great[0] = all[i];
 			}
-			if(object_text[i].name.EndsWith("od_1"))
+			if(all[i].name.EndsWith("od_1"))
 			{
-				ani_good[0] = object_text[i];
+				ani_good[0] = all[i];
 			}
-			if(object_text[i].name.EndsWith("ok_1"))
+			if(all[i].name.EndsWith("ok_1"))
 			{
-				ani_ok[0] = object_text[i];
+				ani_ok[0] = all[i];
 			}
-			if(object_text[i].name.EndsWith("ss_1") && object_text[i].name.StartsWith("feed"))
+			if(all[i].name.EndsWith("ss_1") && all[i].name.StartsWith("feed"))
 			{
-				ani_miss[0] = object_text[i];
-			}
-			
-			if(object_text[i].name.EndsWith("at_2"))
-			{
-				ani_great[1] = object_text[i];
-			}
-			if(object_text[i].name.EndsWith("od_2"))
-			{
-				ani_good[1] = object_text[i];
-			}
-			if(object_text[i].name.EndsWith("ok_2"))
-			{
-				ani_ok[1] = object_text[i];
-			}
-			if(object_text[i].name.EndsWith("ss_2") && object_text[i].name.StartsWith("feed"))
-			{
-				ani_miss[1] = object_text[i];
+				ani_miss[0] = all[i];
 			}
 			
-			if(object_text[i].name.EndsWith("at_3"))
+			if(all[i].name.EndsWith("at_2"))
 			{
-				ani_great[2] = object_text[i];
+				ani_great[1] = all[i];
 			}
-			if(object_text[i].name.EndsWith("od_3"))
+			if(all[i].name.EndsWith("od_2"))
 			{
-				ani_good[2] = object_text[i];
+				ani_good[1] = all[i];
 			}
-			if(object_text[i].name.EndsWith("ok_3"))
+			if(all[i].name.EndsWith("ok_2"))
 			{
-				ani_ok[2] = object_text[i];
+				ani_ok[1] = all[i];
 			}
-			if(object_text[i].name.EndsWith("ss_3") && object_text[i].name.StartsWith("feed"))
+			if(all[i].name.EndsWith("ss_2") && all[i].name.StartsWith("feed"))
 			{
-				ani_miss[2] = object_text[i];
-			}
-			
-			if(object_text[i].name.EndsWith("at_4"))
-			{
-				ani_great[3] = object_text[i];
-			}
-			if(object_text[i].name.EndsWith("od_4"))
-			{
-				ani_good[3] = object_text[i];
-			}
-			if(object_text[i].name.EndsWith("ok_4"))
-			{
-				ani_ok[3] = object_text[i];
-			}
-			if(object_text[i].name.EndsWith("ss_4") && object_text[i].name.StartsWith("feed"))
-			{
-				ani_miss[3] = object_text[i];
+				ani_miss[1] = all[i];
 			}
 			
-			if(object_text[i].name.EndsWith("rd_1") && object_text[i].name.StartsWith("scor"))
+			if(all[i].name.EndsWith("at_3"))
 			{
-				scoreboard[0] = object_text[i];
+				ani_great[2] = all[i];
 			}
-			if(object_text[i].name.EndsWith("rd_2") && object_text[i].name.StartsWith("scor"))
+			if(all[i].name.EndsWith("od_3"))
 			{
-				scoreboard[1] = object_text[i];
+				ani_good[2] = all[i];
 			}
-			if(object_text[i].name.EndsWith("rd_3") && object_text[i].name.StartsWith("scor"))
+			if(all[i].name.EndsWith("ok_3"))
 			{
-				scoreboard[2] = object_text[i];
+				ani_ok[2] = all[i];
 			}
-			if(object_text[i].name.EndsWith("rd_4") && object_text[i].name.StartsWith("scor"))
+			if(all[i].name.EndsWith("ss_3") && all[i].name.StartsWith("feed"))
 			{
-				scoreboard[3] = object_text[i];
-			}
-			
-			if(object_text[i].name.EndsWith("rd_1") && object_text[i].name.StartsWith("end_"))
-			{
-				end_scoreboard[0] = object_text[i];
-			}
-			if(object_text[i].name.EndsWith("rd_2") && object_text[i].name.StartsWith("end_"))
-			{
-				end_scoreboard[1] = object_text[i];
-			}
-			if(object_text[i].name.EndsWith("rd_3") && object_text[i].name.StartsWith("end_"))
-			{
-				end_scoreboard[2] = object_text[i];
-			}
-			if(object_text[i].name.EndsWith("rd_4") && object_text[i].name.StartsWith("end_"))
-			{
-				end_scoreboard[3] = object_text[i];
+				ani_miss[2] = all[i];
 			}
 			
-			if(object_text[i].name.EndsWith("rd_1") && object_text[i].name.StartsWith("resu"))
+			if(all[i].name.EndsWith("at_4"))
 			{
-				results_scoreboard[0] = object_text[i];
+				ani_great[3] = all[i];
 			}
-			if(object_text[i].name.EndsWith("rd_2") && object_text[i].name.StartsWith("resu"))
+			if(all[i].name.EndsWith("od_4"))
 			{
-				results_scoreboard[1] = object_text[i];
+				ani_good[3] = all[i];
 			}
-			if(object_text[i].name.EndsWith("rd_3") && object_text[i].name.StartsWith("resu"))
+			if(all[i].name.EndsWith("ok_4"))
 			{
-				results_scoreboard[2] = object_text[i];
+				ani_ok[3] = all[i];
 			}
-			if(object_text[i].name.EndsWith("rd_4") && object_text[i].name.StartsWith("resu"))
+			if(all[i].name.EndsWith("ss_4") && all[i].name.StartsWith("feed"))
 			{
-				results_scoreboard[3] = object_text[i];
-			}
-			if(object_text[i].name.EndsWith("reen") && object_text[i].name.StartsWith("Resu"))
-			{
-				results_screen = object_text[i];
+				ani_miss[3] = all[i];
 			}
 			
-			if(object_text[i].name.EndsWith("Doll"))
+			if(all[i].name.EndsWith("rd_1") && all[i].name.StartsWith("scor"))
 			{
-				if(object_text[i].name.StartsWith("Carl"))
+				scoreboard[0] = all[i];
+			}
+			if(all[i].name.EndsWith("rd_2") && all[i].name.StartsWith("scor"))
+			{
+				scoreboard[1] = all[i];
+			}
+			if(all[i].name.EndsWith("rd_3") && all[i].name.StartsWith("scor"))
+			{
+				scoreboard[2] = all[i];
+			}
+			if(all[i].name.EndsWith("rd_4") && all[i].name.StartsWith("scor"))
+			{
+				scoreboard[3] = all[i];
+			}
+			
+			if(all[i].name.EndsWith("rd_1") && all[i].name.StartsWith("end_"))
+			{
+				end_scoreboard[0] = all[i];
+			}
+			if(all[i].name.EndsWith("rd_2") && all[i].name.StartsWith("end_"))
+			{
+				end_scoreboard[1] = all[i];
+			}
+			if(all[i].name.EndsWith("rd_3") && all[i].name.StartsWith("end_"))
+			{
+				end_scoreboard[2] = all[i];
+			}
+			if(all[i].name.EndsWith("rd_4") && all[i].name.StartsWith("end_"))
+			{
+				end_scoreboard[3] = all[i];
+			}
+			
+			if(all[i].name.EndsWith("rd_1") && all[i].name.StartsWith("resu"))
+			{
+				results_scoreboard[0] = all[i];
+			}
+			if(all[i].name.EndsWith("rd_2") && all[i].name.StartsWith("resu"))
+			{
+				results_scoreboard[1] = all[i];
+			}
+			if(all[i].name.EndsWith("rd_3") && all[i].name.StartsWith("resu"))
+			{
+				results_scoreboard[2] = all[i];
+			}
+			if(all[i].name.EndsWith("rd_4") && all[i].name.StartsWith("resu"))
+			{
+				results_scoreboard[3] = all[i];
+			}
+			if(all[i].name.EndsWith("reen") && all[i].name.StartsWith("Resu"))
+			{
+				results_screen = all[i];
+			}
+			
+			if(all[i].name.EndsWith("Doll"))
+			{
+				if(all[i].name.StartsWith("Carl"))
 				{
-					dancer[0] = object_text[i];
+					dancer[0] = all[i];
 				}
-				else if(object_text[i].name.StartsWith("Jame"))
+				else if(all[i].name.StartsWith("Jame"))
 				{
-					dancer[1] = object_text[i];
+					dancer[1] = all[i];
 				}
-				else if(object_text[i].name.StartsWith("Kend"))
+				else if(all[i].name.StartsWith("Kend"))
 				{
-					dancer[2] = object_text[i];
+					dancer[2] = all[i];
 				}
-				else if(object_text[i].name.StartsWith("Loga"))
+				else if(all[i].name.StartsWith("Loga"))
 				{
-					dancer[3] = object_text[i];
+					dancer[3] = all[i];
 				}
 			}
 			
 			
 			//Alt GS mesh names
-			if(object_text[i].name.StartsWith("rocq") || object_text[i].name.StartsWith("palm") || object_text[i].name.StartsWith("gust") || object_text[i].name.StartsWith("smal") || object_text[i].name.StartsWith("big_"))
+			if(all[i].name.StartsWith("rocq") || all[i].name.StartsWith("palm") || all[i].name.StartsWith("gust") || all[i].name.StartsWith("smal") || all[i].name.StartsWith("big_"))
 			{
-				if(object_text[i].name.EndsWith("rlos"))
+				if(all[i].name.EndsWith("rlos"))
 				{
-					dancer[0] = object_text[i];
+					dancer[0] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("ames"))
+				else if(all[i].name.EndsWith("ames"))
 				{
-					dancer[1] = object_text[i];
+					dancer[1] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("dall"))
+				else if(all[i].name.EndsWith("dall"))
 				{
-					dancer[2] = object_text[i];
+					dancer[2] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("ogan"))
+				else if(all[i].name.EndsWith("ogan"))
 				{
-					dancer[3] = object_text[i];
+					dancer[3] = all[i];
 				}
 			}
-			if(object_text[i].name.StartsWith("shad"))
+			if(all[i].name.StartsWith("shad"))
 			{
-				if(object_text[i].name.EndsWith("rlos"))
+				if(all[i].name.EndsWith("rlos"))
 				{
-					shadow_dancer[0] = object_text[i];
+					shadow_dancer[0] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("ames"))
+				else if(all[i].name.EndsWith("ames"))
 				{
-					shadow_dancer[1] = object_text[i];
+					shadow_dancer[1] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("dall"))
+				else if(all[i].name.EndsWith("dall"))
 				{
-					shadow_dancer[2] = object_text[i];
+					shadow_dancer[2] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("ogan"))
+				else if(all[i].name.EndsWith("ogan"))
 				{
-					shadow_dancer[3] = object_text[i];
+					shadow_dancer[3] = all[i];
 				}
 			}
 			
 			
-			if(object_text[i].name.EndsWith("re_0"))
+			if(all[i].name.EndsWith("re_0"))
 			{
-				number_objects[0] = object_text[i];
+				number_objects[0] = all[i];
 			}
-			if(object_text[i].name.EndsWith("re_1"))
+			if(all[i].name.EndsWith("re_1"))
 			{
-				number_objects[1] = object_text[i];
+				number_objects[1] = all[i];
 			}
-			if(object_text[i].name.EndsWith("re_2"))
+			if(all[i].name.EndsWith("re_2"))
 			{
-				number_objects[2] = object_text[i];
+				number_objects[2] = all[i];
 			}
-			if(object_text[i].name.EndsWith("re_3"))
+			if(all[i].name.EndsWith("re_3"))
 			{
-				number_objects[3] = object_text[i];
+				number_objects[3] = all[i];
 			}
-			if(object_text[i].name.EndsWith("re_4"))
+			if(all[i].name.EndsWith("re_4"))
 			{
-				number_objects[4] = object_text[i];
+				number_objects[4] = all[i];
 			}
-			if(object_text[i].name.EndsWith("re_5"))
+			if(all[i].name.EndsWith("re_5"))
 			{
-				number_objects[5] = object_text[i];
+				number_objects[5] = all[i];
 			}
-			if(object_text[i].name.EndsWith("re_6"))
+			if(all[i].name.EndsWith("re_6"))
 			{
-				number_objects[6] = object_text[i];
+				number_objects[6] = all[i];
 			}
-			if(object_text[i].name.EndsWith("re_7"))
+			if(all[i].name.EndsWith("re_7"))
 			{
-				number_objects[7] = object_text[i];
+				number_objects[7] = all[i];
 			}
-			if(object_text[i].name.EndsWith("re_8"))
+			if(all[i].name.EndsWith("re_8"))
 			{
-				number_objects[8] = object_text[i];
+				number_objects[8] = all[i];
 			}
-			if(object_text[i].name.EndsWith("re_9"))
+			if(all[i].name.EndsWith("re_9"))
 			{
-				number_objects[9] = object_text[i];
+				number_objects[9] = all[i];
 			}
-			if(object_text[i].name.EndsWith("coma"))
+			if(all[i].name.EndsWith("coma"))
 			{
-				number_objects[10] = object_text[i];
+				number_objects[10] = all[i];
 			}
 		
-			if(object_text[i].name.EndsWith("x2_1"))
+			if(all[i].name.EndsWith("x2_1"))
 			{
-				multx2[0] = object_text[i];
+				multx2[0] = all[i];
 			}
-			if(object_text[i].name.EndsWith("x3_1"))
+			if(all[i].name.EndsWith("x3_1"))
 			{
-				multx3[0] = object_text[i];
+				multx3[0] = all[i];
 			}
-			if(object_text[i].name.EndsWith("x4_1"))
+			if(all[i].name.EndsWith("x4_1"))
 			{
-				multx4[0] = object_text[i];
+				multx4[0] = all[i];
 			}
 
-			if(object_text[i].name.EndsWith("x2_2"))
+			if(all[i].name.EndsWith("x2_2"))
 			{
-				multx2[1] = object_text[i];
+				multx2[1] = all[i];
 			}
-			if(object_text[i].name.EndsWith("x3_2"))
+			if(all[i].name.EndsWith("x3_2"))
 			{
-				multx3[1] = object_text[i];
+				multx3[1] = all[i];
 			}
-			if(object_text[i].name.EndsWith("x4_2"))
+			if(all[i].name.EndsWith("x4_2"))
 			{
-				multx4[1] = object_text[i];
-			}
-			
-			if(object_text[i].name.EndsWith("x2_3"))
-			{
-				multx2[2] = object_text[i];
-			}
-			if(object_text[i].name.EndsWith("x3_3"))
-			{
-				multx3[2] = object_text[i];
-			}
-			if(object_text[i].name.EndsWith("x4_3"))
-			{
-				multx4[2] = object_text[i];
+				multx4[1] = all[i];
 			}
 			
-			if(object_text[i].name.EndsWith("x2_4"))
+			if(all[i].name.EndsWith("x2_3"))
 			{
-				multx2[3] = object_text[i];
+				multx2[2] = all[i];
 			}
-			if(object_text[i].name.EndsWith("x3_4"))
+			if(all[i].name.EndsWith("x3_3"))
 			{
-				multx3[3] = object_text[i];
+				multx3[2] = all[i];
 			}
-			if(object_text[i].name.EndsWith("x4_4"))
+			if(all[i].name.EndsWith("x4_3"))
 			{
-				multx4[3] = object_text[i];
+				multx4[2] = all[i];
+			}
+			
+			if(all[i].name.EndsWith("x2_4"))
+			{
+				multx2[3] = all[i];
+			}
+			if(all[i].name.EndsWith("x3_4"))
+			{
+				multx3[3] = all[i];
+			}
+			if(all[i].name.EndsWith("x4_4"))
+			{
+				multx4[3] = all[i];
 			}
 			
 			
 			
-			if(object_text[i].name.EndsWith("st_a"))
+			if(all[i].name.EndsWith("st_a"))
 			{
-				burst_a = object_text[i];
+				burst_a = all[i];
 			}
-			if(object_text[i].name.EndsWith("st_b"))
+			if(all[i].name.EndsWith("st_b"))
 			{
-				burst_b = object_text[i];
+				burst_b = all[i];
 			}
-			if(object_text[i].name.EndsWith("st_b"))
+			if(all[i].name.EndsWith("st_b"))
 			{
-				burst_b = object_text[i];
+				burst_b = all[i];
 			}
-			if(object_text[i].name.EndsWith("zone"))
+			if(all[i].name.EndsWith("zone"))
 			{
-				landing_zone = object_text[i];
-			}
-			
-			if(object_text[i].name.EndsWith("sion"))
-			{
-				gustavos_mansion = object_text[i];
+				landing_zone = all[i];
 			}
 			
-			if(object_text[i].name.EndsWith("ions"))
+			if(all[i].name.EndsWith("sion"))
 			{
-				instructions = object_text[i];
+				gustavos_mansion = all[i];
 			}
 			
-			if(object_text[i].name.EndsWith("data"))
+			if(all[i].name.EndsWith("ions"))
 			{
-				global_data = object_text[i];
+				instructions = all[i];
+			}
+			
+			if(all[i].name.EndsWith("data"))
+			{
+				global_data = all[i];
 				DontDestroyOnLoad(global_data);
 				g_d_s = (GlobalDataScript)global_data.GetComponent(typeof(GlobalDataScript));
 			}
 			
-			if(object_text[i].name.StartsWith("star") && object_text[i].name.EndsWith("ar_a"))
+			if(all[i].name.StartsWith("star") && all[i].name.EndsWith("ar_a"))
 			{
-				star = object_text[i];
+				star = all[i];
 			}
 			
-			if(object_text[i].name.StartsWith("whit"))
+			if(all[i].name.StartsWith("whit"))
 			{
-				if(object_text[i].name.EndsWith("er_b"))
+				if(all[i].name.EndsWith("er_b"))
 				{
-					big_letters[0] = object_text[i];
+					big_letters[0] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("r_ia"))
+				else if(all[i].name.EndsWith("r_ia"))
 				{
-					big_letters[1] = object_text[i];
+					big_letters[1] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("er_g"))
+				else if(all[i].name.EndsWith("er_g"))
 				{
-					big_letters[2] = object_text[i];
+					big_letters[2] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("er_t"))
+				else if(all[i].name.EndsWith("er_t"))
 				{
-					big_letters[3] = object_text[i];
+					big_letters[3] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("r_ib"))
+				else if(all[i].name.EndsWith("r_ib"))
 				{
-					big_letters[4] = object_text[i];
+					big_letters[4] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("er_m"))
+				else if(all[i].name.EndsWith("er_m"))
 				{
-					big_letters[5] = object_text[i];
+					big_letters[5] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("er_e"))
+				else if(all[i].name.EndsWith("er_e"))
 				{
-					big_letters[6] = object_text[i];
+					big_letters[6] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("er_r"))
+				else if(all[i].name.EndsWith("er_r"))
 				{
-					big_letters[7] = object_text[i];
+					big_letters[7] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("er_u"))
+				else if(all[i].name.EndsWith("er_u"))
 				{
-					big_letters[8] = object_text[i];
+					big_letters[8] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("er_s"))
+				else if(all[i].name.EndsWith("er_s"))
 				{
-					big_letters[9] = object_text[i];
+					big_letters[9] = all[i];
 				}
-				else if(object_text[i].name.EndsWith("er_h"))
+				else if(all[i].name.EndsWith("er_h"))
 				{
-					big_letters[10] = object_text[i];
+					big_letters[10] = all[i];
 				}
 			}
 			
-			if(object_text[i].name.StartsWith("kara"))
+			if(all[i].name.StartsWith("kara"))
 			{
-				letters.Add(object_text[i]);
+				letters.Add(all[i]);
 			}
 			
 			
@@ -1525,33 +1525,33 @@ public class TimeKeeperScript : MonoBehaviour
 		
 		
 		
-		TextMesh[] object_inner_text = (TextMesh[])FindObjectsOfType(typeof(TextMesh));
+		TextMesh[] texts = (TextMesh[])FindObjectsOfType(typeof(TextMesh));
 		
-		for(int i = 0; i < object_inner_text.Length; i++)
+		for(int i = 0; i < texts.Length; i++)
 		{
-			if(object_inner_text[i].name.Substring(0,4) == "out1")
+			if(texts[i].name.Substring(0,4) == "out1")
 			{
-				out1_info = object_inner_text[i];
+				out1_info = texts[i];
 			}
-			if(object_inner_text[i].name.Substring(0,4) == "out2")
+			if(texts[i].name.Substring(0,4) == "out2")
 			{
-				out2_info = object_inner_text[i];
+				out2_info = texts[i];
 			}
-			if(object_inner_text[i].name.Substring(0,4) == "out3")
+			if(texts[i].name.Substring(0,4) == "out3")
 			{
-				out3_info = object_inner_text[i];
+				out3_info = texts[i];
 			}
-			if(object_inner_text[i].name.Substring(0,4) == "out4")
+			if(texts[i].name.Substring(0,4) == "out4")
 			{
-				out4_info = object_inner_text[i];
+				out4_info = texts[i];
 			}
-			if(object_inner_text[i].name.Substring(0,4) == "inpu")
+			if(texts[i].name.Substring(0,4) == "inpu")
 			{
-				input_info = object_inner_text[i];
+				input_info = texts[i];
 			}
-			if(object_inner_text[i].name.StartsWith("kara"))
+			if(texts[i].name.StartsWith("kara"))
 			{
-				number_objects[0] = object_inner_text[i].gameObject;
+				number_objects[0] = texts[i].gameObject;
 			}	
 		}
 		
