@@ -716,12 +716,12 @@ public class PressA : MonoBehaviour
 		heart_highlighted = false;
 		prev_confirm = false;
 		
-		TextMesh[] words = (TextMesh[])GameObject.FindObjectsOfType(typeof(TextMesh));
+		TextMesh[] texts = (TextMesh[])GameObject.FindObjectsOfType(typeof(TextMesh));
 		
-		for(int i=0;i<words.Length;i++)
+		for(int i=0;i<texts.Length;i++)
 		{
-			if(words[i].name.EndsWith("inp1"))
-				input_info = words[i];
+			if(texts[i].name.EndsWith("inp1"))
+				input_info = texts[i];
 		}
 		
 		AudioClip[] sounds = (AudioClip[])UnityEngine.Object.FindObjectsOfTypeIncludingAssets(typeof(AudioClip));

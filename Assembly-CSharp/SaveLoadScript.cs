@@ -14,10 +14,10 @@ using UnityEngine;
          void Start(){
 			// If several TextMesh objects have names starting with "inp1", the last one found is
 			// used; if none match, Update fails on a null input_info.
-			TextMesh[] All_Text = (TextMesh[])FindObjectsOfType(typeof(TextMesh));  
-        	for (int i=0;i<All_Text.Length;i++){
-				if (All_Text[i].name.StartsWith("inp1", StringComparison.Ordinal)){
-					input_info=All_Text[i];
+			TextMesh[] texts = (TextMesh[])FindObjectsOfType(typeof(TextMesh));  
+        	for (int i=0;i<texts.Length;i++){
+				if (texts[i].name.StartsWith("inp1", StringComparison.Ordinal)){
+					input_info=texts[i];
 					}              
             }
 			has_saved=false;
