@@ -1,4 +1,4 @@
-// Stand-in for the engine: the console types that its bindings in 002_UnityEngine/src name but do not hold.
+// Stand-in for the engine: the console types that its bindings in the root's UnityEngine/ name but do not hold.
 global using WiiDevType = UnityEngine.WiiDeviceType;
 
 namespace UnityEngine
