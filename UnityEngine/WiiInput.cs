@@ -415,7 +415,7 @@ namespace UnityEngine {
     /// <return>Probe result</return>
     [MethodImpl(MethodImplOptions.InternalCall)]
     [WrapperlessIcall]
-    public static extern WiiErrorStatus Probe(uint chan, out WiiDevType type);
+    public static extern WiiErrorStatus Probe(uint chan, out WiiDeviceType type);
 
     /// <summary>
     /// Enable Wii Balance Board receiving

@@ -1,5 +1,4 @@
 // Stand-in for the engine: the console types that its bindings in the root's UnityEngine/ name but do not hold.
-global using WiiDevType = UnityEngine.WiiDeviceType;
 
 namespace UnityEngine
 {
