@@ -20,7 +20,7 @@ public class Song17WindowsDown : SongDataScript
 				career_lag = 0.25f;
 
 				// 142 move indices, one per cued beat. Values here range from 0 to 25.
-				float[] temp1 = new float[]
+				float[] beat_times = new float[]
 				{
 					7,  2,  2,  2,  2,  2,  2,  2,  2,  22, 22, 22, 7,  10, 10, 
 					0,  9,  9,  9,  10, 10, 10, 15, 22, 10, 10, 9,  9,  9,  0, 
@@ -33,7 +33,7 @@ public class Song17WindowsDown : SongDataScript
 					9,  9,  24, 11, 11, 5,  5,  5,  5,  5,  5,  5,  5,  25, 25, 
 					25, 11, 11, 17, 17, 17, 22
 				};
-						beat_time_array=temp1;
+						beat_time_array=beat_times;
 						beat_time_array_length = beat_time_array.Length;
 						// This is float division because of 170f. 170/300 * (1 / 0.47) is about
 						// 1.206, faster than the slower-tempo song.
@@ -41,7 +41,7 @@ public class Song17WindowsDown : SongDataScript
 
 						// Times are start seconds per word. A "\n" suffix ends a display line, and
 						// the final empty Word marks the end.
-						Word[] temp2 = new Word[]
+						Word[] words = new Word[]
 				{
 					new Word("throw", 7.8f),
 					new Word("it", 8.2f),
@@ -347,7 +347,7 @@ public class Song17WindowsDown : SongDataScript
 					new Word("", 191.1f),
 				};
 
-			lyric_array = temp2;
+			lyric_array = words;
 				// Length - 1 leaves out the trailing empty end marker.
 				number_of_words = lyric_array.Length - 1;
 				// "up\n" at index 2 ends line one, so the next line starts at index 3.
